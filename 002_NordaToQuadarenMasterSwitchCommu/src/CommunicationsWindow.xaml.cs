@@ -5,7 +5,7 @@ using System.Globalization;
 using System.Windows;
 using System.Windows.Input;
 using System.Windows.Threading;
-using NordaTo.Quadaren.MasterSwitch.Databases.StoredProcedures;
+using static NordaTo.Quadaren.MasterSwitch.Databases.StoredProcedures;
 using NordaTo.Quadaren.MasterSwitch.Help;
 using NordaTo.Quadaren.MasterSwitch.Languages;
 

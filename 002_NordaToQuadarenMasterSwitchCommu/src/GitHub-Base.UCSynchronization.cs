@@ -5,7 +5,7 @@ using System.Globalization;
 using System.IO.Ports;
 using System.Windows;
 using System.Windows.Controls;
-using NordaTo.Quadaren.MasterSwitch.Databases.StoredProcedures;
+using static NordaTo.Quadaren.MasterSwitch.Databases.StoredProcedures;
 using NordaTo.Quadaren.MasterSwitch.Dialogs;
 using NordaTo.Quadaren.MasterSwitch.Languages;
 using NordaTo.Quadaren.MasterSwitch.Port;

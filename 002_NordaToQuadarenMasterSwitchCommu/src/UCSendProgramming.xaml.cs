@@ -5,7 +5,7 @@ using System.Threading;
 using System.Windows.Threading;
 using System.Windows.Media;
 using System.Data.SQLite;
-using NordaTo.Quadaren.MasterSwitch.Databases.StoredProcedures;
+using static NordaTo.Quadaren.MasterSwitch.Databases.StoredProcedures;
 using NordaTo.Quadaren.MasterSwitch.Dialogs;
 using NordaTo.Quadaren.MasterSwitch.File;
 using NordaTo.Quadaren.MasterSwitch.Port;

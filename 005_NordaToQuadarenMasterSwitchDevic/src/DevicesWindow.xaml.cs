@@ -2,7 +2,7 @@ using System.Configuration;
 using System.Data.SQLite;
 using System.Windows;
 using System.Windows.Input;
-using NordaTo.Quadaren.MasterSwitch.Databases.StoredProcedures;
+using static NordaTo.Quadaren.MasterSwitch.Databases.StoredProcedures;
 using NordaTo.Quadaren.MasterSwitch.Dialogs;
 using NordaTo.Quadaren.MasterSwitch.Help;
 

@@ -249,7 +249,7 @@ namespace NordaTo.Quadaren.MasterSwitch.File
             pdfSubprogramsExportDocument.Open();
 
             // A 5-point Courier font keeps 68 narrow cells on one line.
-            var stylePdfSubprogramsExportDocument = new Font(iTextSharp.text.Font.FontFamily.COURIER, 5);
+            var stylePdfSubprogramsExportDocument = new Font(iTextSharp.text.Font.COURIER, 5);
 
             // This counts finished pages only. It rises each time a 60-row footer is written and
             // once more for the final page.
@@ -483,7 +483,7 @@ namespace NordaTo.Quadaren.MasterSwitch.File
             PdfWriter.GetInstance(pdfAnnualProgramExportPLocalationForm, new FileStream(this.FileSavedPath + ".pdf", FileMode.Create));
             pdfAnnualProgramExportPLocalationForm.Open();
 
-            var stylepdfAnnualProgramExportPLocalationForm = new Font(iTextSharp.text.Font.FontFamily.COURIER, 8);
+            var stylepdfAnnualProgramExportPLocalationForm = new Font(iTextSharp.text.Font.COURIER, 8);
             pdfAnnualProgramExportPLocalationForm.Add(new Paragraph("MASTERSWITCH - UDE", stylepdfAnnualProgramExportPLocalationForm));
             // The date is the moment of export, not a date stored with the program, and is
             // formatted day/month/year.
@@ -565,7 +565,7 @@ namespace NordaTo.Quadaren.MasterSwitch.File
             PdfWriter.GetInstance(pdfAudioExportPLocalationForm, new FileStream(@"C:\MasterSwitch\audio.pdf", FileMode.Create));
             pdfAudioExportPLocalationForm.Open();
 
-            var stylepdfAudioExportPLocalationForm = new Font(iTextSharp.text.Font.FontFamily.COURIER, 8);
+            var stylepdfAudioExportPLocalationForm = new Font(iTextSharp.text.Font.COURIER, 8);
             pdfAudioExportPLocalationForm.Add(new Paragraph("MASTERSWITCH - UDE", stylepdfAudioExportPLocalationForm));
             pdfAudioExportPLocalationForm.Add(new Paragraph("PROGRAMACIÓN AUDIO EFECTUADA EL DÍA " + System.DateTime.Now.ToString("dd/MM/yyyy") + ".", stylepdfAudioExportPLocalationForm));
             // AudioProjectName selects the rows below as well as titling the report, so it must be

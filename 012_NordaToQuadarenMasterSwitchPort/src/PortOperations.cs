@@ -1,5 +1,5 @@
 using System.IO.Ports;
-using NordaTo.Quadaren.MasterSwitch.Databases.StoredProcedures;
+using static NordaTo.Quadaren.MasterSwitch.Databases.StoredProcedures;
 using System.Configuration;
 using System.Data.SQLite;
 using NordaTo.Quadaren.MasterSwitch.File;

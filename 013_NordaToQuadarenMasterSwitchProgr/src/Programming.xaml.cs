@@ -1,5 +1,5 @@
 using NordaTo.Quadaren.MasterSwitch.Dialogs;
-using NordaTo.Quadaren.MasterSwitch.Databases.StoredProcedures;
+using static NordaTo.Quadaren.MasterSwitch.Databases.StoredProcedures;
 using System.Configuration;
 using System;
 using System.Data.SQLite;

@@ -11,7 +11,7 @@ using System.Windows.Media;
 using System.Windows.Media.Animation;
 using NordaTo.Quadaren.MasterSwitch.Languages;
 using System.Data.SQLite;
-using NordaTo.Quadaren.MasterSwitch.Databases.StoredProcedures;
+using static NordaTo.Quadaren.MasterSwitch.Databases.StoredProcedures;
 using NordaTo.Quadaren.MasterSwitch.File;
 using NordaTo.Quadaren.MasterSwitch.Dialogs;
 

@@ -1,5 +1,5 @@
 using Microsoft.Win32;
-using NordaTo.Quadaren.MasterSwitch.Databases.StoredProcedures;
+using static NordaTo.Quadaren.MasterSwitch.Databases.StoredProcedures;
 using NordaTo.Quadaren.MasterSwitch.Dialogs;
 using System;
 using System.Collections.Generic;

@@ -9,7 +9,7 @@ using System.Windows.Threading;
 using Microsoft.Win32;
 using System.Data.SQLite;
 using NordaTo.Quadaren.MasterSwitch.Databases;
-using NordaTo.Quadaren.MasterSwitch.Databases.StoredProcedures;
+using static NordaTo.Quadaren.MasterSwitch.Databases.StoredProcedures;
 using NordaTo.Quadaren.MasterSwitch.Dialogs;
 using NordaTo.Quadaren.MasterSwitch.Help;
 

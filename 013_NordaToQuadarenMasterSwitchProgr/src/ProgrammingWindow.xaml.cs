@@ -6,7 +6,7 @@ using System.Windows.Input;
 using System.Windows.Threading;
 using NordaTo.Quadaren.MasterSwitch.Dialogs;
 using NordaTo.Quadaren.MasterSwitch.Help;
-using NordaTo.Quadaren.MasterSwitch.Databases.StoredProcedures;
+using static NordaTo.Quadaren.MasterSwitch.Databases.StoredProcedures;
 using NordaTo.Quadaren.MasterSwitch.File;
 using System.Windows.Controls;
 using System.Windows.Media;

@@ -11,7 +11,7 @@ using System.Windows.Threading;
 using NordaTo.Quadaren.MasterSwitch.Languages;
 using NordaTo.Quadaren.MasterSwitch.Dialogs;
 using NordaTo.Quadaren.MasterSwitch.Help;
-using NordaTo.Quadaren.MasterSwitch.Databases.StoredProcedures;
+using static NordaTo.Quadaren.MasterSwitch.Databases.StoredProcedures;
 
 namespace NordaTo.Quadaren.MasterSwitch.Subprogram
 {

@@ -11,7 +11,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
     using NordaTo.Quadaren.MasterSwitch.Dialogs;
     using NordaTo.Quadaren.MasterSwitch.File;
     using NordaTo.Quadaren.MasterSwitch.Languages;
-    using NordaTo.Quadaren.MasterSwitch.Databases.StoredProcedures;
+    using static NordaTo.Quadaren.MasterSwitch.Databases.StoredProcedures;
 
     /// <summary>
     /// Logica de interaccion para UCDeviceGM_483_T.xaml
