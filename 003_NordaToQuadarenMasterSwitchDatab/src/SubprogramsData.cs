@@ -305,10 +305,8 @@ namespace NordaTo.Quadaren.MasterSwitch.Databases
                 // The values are all strings, so they are stored as text, and the Remove and Check
                 // queries compare them as text.
                 SQLiteCommand insertOrder = new SQLiteCommand("INSERT INTO orders (orderOn, orderOff, pulse, hour, minute, second, mo, tu, we, th, fr, sa, su, v1, v2, v3, v4, v5, v6, v7, v8, v9, v10, v11, v12, v13, v14, v15, v16, domo, round, preset, temp, tempa, tempb, z1, z2, z3, z4, z5, z6, z7, z8, z9, z10, z11, z12, z13, z14, z15, z16, m1, m2, m3, m4, m5, m6, m7, m8, m9, m10, m11, m12, m13, m14, m15, m16, message) VALUES (@orderOn, @orderOff, @pulse, @hour, @minute, @second, @mo, @tu, @we, @th, @fr, @sa, @su, @v1, @v2, @v3, @v4, @v5, @v6, @v7, @v8, @v9, @v10, @v11, @v12, @v13, @v14, @v15, @v16, @domo, @round, @preset, @temp, @tempa, @tempb, @z1, @z2, @z3, @z4, @z5, @z6, @z7, @z8, @z9, @z10, @z11, @z12, @z13, @z14, @z15, @z16, @m1, @m2, @m3, @m4, @m5, @m6, @m7, @m8, @m9, @m10, @m11, @m12, @m13, @m14, @m15, @m16, @message)", connectionSQLite);
-                // Parameter names are matched to the placeholders by name. The case used here
-                // ("@orderON") differs from the SQL ("@orderOn").
-                insertOrder.Parameters.AddWithValue("@orderON", orderON);
-                insertOrder.Parameters.AddWithValue("@orderOFF", orderOFF);
+                insertOrder.Parameters.AddWithValue("@orderOn", orderON);
+                insertOrder.Parameters.AddWithValue("@orderOff", orderOFF);
                 insertOrder.Parameters.AddWithValue("@pulse", pulse);
                 insertOrder.Parameters.AddWithValue("@hour", hour);
                 insertOrder.Parameters.AddWithValue("@minute", minute);
@@ -422,8 +420,8 @@ namespace NordaTo.Quadaren.MasterSwitch.Databases
                 // any compared column never matches "=", so such a row cannot be removed with this
                 // command.
                 SQLiteCommand removeOrder = new SQLiteCommand("DELETE FROM orders WHERE orderOn=@orderOn AND orderOff=@orderOff AND pulse=@pulse AND hour=@hour AND minute=@minute AND second=@second AND mo=@mo AND tu=@tu AND we=@we AND th=@th AND fr=@fr AND sa=@sa AND su=@su AND v1=@v1 AND m1=@m1 AND m2=@m2 AND m3=@m3 AND m4=@m4 AND m5=@m5 AND m6=@m6 AND m7=@m7 AND m8=@m8 AND m9=@m9 AND m10=@m10 AND m11=@m11 AND m12=@m12 AND m13=@m13 AND m14=@m14 AND m15=@m15 AND m16=@m16", connectionSQLite);
-                removeOrder.Parameters.AddWithValue("@orderON", orderON);
-                removeOrder.Parameters.AddWithValue("@orderOFF", orderOFF);
+                removeOrder.Parameters.AddWithValue("@orderOn", orderON);
+                removeOrder.Parameters.AddWithValue("@orderOff", orderOFF);
                 removeOrder.Parameters.AddWithValue("@pulse", pulse);
                 removeOrder.Parameters.AddWithValue("@hour", hour);
                 removeOrder.Parameters.AddWithValue("@minute", minute);
@@ -530,8 +528,8 @@ namespace NordaTo.Quadaren.MasterSwitch.Databases
                 // The match uses all 61 model columns: the 13 common ones plus 16 v, 16 m and 16
                 // z. The same rules about duplicates and NULLs apply as for ANG_T1.
                 SQLiteCommand removeOrder = new SQLiteCommand("DELETE FROM orders WHERE orderOn=@orderOn AND orderOff=@orderOff AND pulse=@pulse AND hour=@hour AND minute=@minute AND second=@second AND mo=@mo AND tu=@tu AND we=@we AND th=@th AND fr=@fr AND sa=@sa AND su=@su AND v1=@v1 AND v2=@v2 AND v3=@v3 AND v4=@v4 AND v5=@v5 AND v6=@v6 AND v7=@v7 AND v8=@v8 AND v9=@v9 AND v10=@v10 AND v11=@v11 AND v12=@v12 AND v13=@v13 AND v14=@v14 AND v15=@v15 AND v16=@v16 AND m1=@m1 AND m2=@m2 AND m3=@m3 AND m4=@m4 AND m5=@m5 AND m6=@m6 AND m7=@m7 AND m8=@m8 AND m9=@m9 AND m10=@m10 AND m11=@m11 AND m12=@m12 AND m13=@m13 AND m14=@m14 AND m15=@m15 AND m16=@m16 AND z1=@z1 AND z2=@z2 AND z3=@z3 AND z4=@z4 AND z5=@z5 AND z6=@z6 AND z7=@z7 AND z8=@z8 AND z9=@z9 AND z10=@z10 AND z11=@z11 AND z12=@z12 AND z13=@z13 AND z14=@z14 AND z15=@z15 AND z16=@z16", connectionSQLite);
-                removeOrder.Parameters.AddWithValue("@orderON", orderON);
-                removeOrder.Parameters.AddWithValue("@orderOFF", orderOFF);
+                removeOrder.Parameters.AddWithValue("@orderOn", orderON);
+                removeOrder.Parameters.AddWithValue("@orderOff", orderOFF);
                 removeOrder.Parameters.AddWithValue("@pulse", pulse);
                 removeOrder.Parameters.AddWithValue("@hour", hour);
                 removeOrder.Parameters.AddWithValue("@minute", minute);
@@ -652,8 +650,8 @@ namespace NordaTo.Quadaren.MasterSwitch.Databases
                 // Matches the common columns plus 16 v and 16 m. The z columns are not compared,
                 // so rows that differ only in z are deleted together.
                 SQLiteCommand removeOrder = new SQLiteCommand("DELETE FROM orders WHERE orderOn=@orderOn AND orderOff=@orderOff AND pulse=@pulse AND hour=@hour AND minute=@minute AND second=@second AND mo=@mo AND tu=@tu AND we=@we AND th=@th AND fr=@fr AND sa=@sa AND su=@su AND v1=@v1 AND v2=@v2 AND v3=@v3 AND v4=@v4 AND v5=@v5 AND v6=@v6 AND v7=@v7 AND v8=@v8 AND v9=@v9 AND v10=@v10 AND v11=@v11 AND v12=@v12 AND v13=@v13 AND v14=@v14 AND v15=@v15 AND v16=@v16 AND m1=@m1 AND m2=@m2 AND m3=@m3 AND m4=@m4 AND m5=@m5 AND m6=@m6 AND m7=@m7 AND m8=@m8 AND m9=@m9 AND m10=@m10 AND m11=@m11 AND m12=@m12 AND m13=@m13 AND m14=@m14 AND m15=@m15 AND m16=@m16", connectionSQLite);
-                removeOrder.Parameters.AddWithValue("@orderON", orderON);
-                removeOrder.Parameters.AddWithValue("@orderOFF", orderOFF);
+                removeOrder.Parameters.AddWithValue("@orderOn", orderON);
+                removeOrder.Parameters.AddWithValue("@orderOff", orderOFF);
                 removeOrder.Parameters.AddWithValue("@pulse", pulse);
                 removeOrder.Parameters.AddWithValue("@hour", hour);
                 removeOrder.Parameters.AddWithValue("@minute", minute);
@@ -750,8 +748,8 @@ namespace NordaTo.Quadaren.MasterSwitch.Databases
                 // Matches the common columns plus 8 v, 8 m and 8 z. Columns v9..v16, m9..m16 and
                 // z9..z16 are not compared.
                 SQLiteCommand removeOrder = new SQLiteCommand("DELETE FROM orders WHERE orderOn=@orderOn AND orderOff=@orderOff AND pulse=@pulse AND hour=@hour AND minute=@minute AND second=@second AND mo=@mo AND tu=@tu AND we=@we AND th=@th AND fr=@fr AND sa=@sa AND su=@su AND v1=@v1 AND v2=@v2 AND v3=@v3 AND v4=@v4 AND v5=@v5 AND v6=@v6 AND v7=@v7 AND v8=@v8 AND m1=@m1 AND m2=@m2 AND m3=@m3 AND m4=@m4 AND m5=@m5 AND m6=@m6 AND m7=@m7 AND m8=@m8 AND z1=@z1 AND z2=@z2 AND z3=@z3 AND z4=@z4 AND z5=@z5 AND z6=@z6 AND z7=@z7 AND z8=@z8", connectionSQLite);
-                removeOrder.Parameters.AddWithValue("@orderON", orderON);
-                removeOrder.Parameters.AddWithValue("@orderOFF", orderOFF);
+                removeOrder.Parameters.AddWithValue("@orderOn", orderON);
+                removeOrder.Parameters.AddWithValue("@orderOff", orderOFF);
                 removeOrder.Parameters.AddWithValue("@pulse", pulse);
                 removeOrder.Parameters.AddWithValue("@hour", hour);
                 removeOrder.Parameters.AddWithValue("@minute", minute);
@@ -830,8 +828,8 @@ namespace NordaTo.Quadaren.MasterSwitch.Databases
             {
                 // Matches the common columns plus 8 v and 8 m.
                 SQLiteCommand removeOrder = new SQLiteCommand("DELETE FROM orders WHERE orderOn=@orderOn AND orderOff=@orderOff AND pulse=@pulse AND hour=@hour AND minute=@minute AND second=@second AND mo=@mo AND tu=@tu AND we=@we AND th=@th AND fr=@fr AND sa=@sa AND su=@su AND v1=@v1 AND v2=@v2 AND v3=@v3 AND v4=@v4 AND v5=@v5 AND v6=@v6 AND v7=@v7 AND v8=@v8 AND m1=@m1 AND m2=@m2 AND m3=@m3 AND m4=@m4 AND m5=@m5 AND m6=@m6 AND m7=@m7 AND m8=@m8", connectionSQLite);
-                removeOrder.Parameters.AddWithValue("@orderON", orderON);
-                removeOrder.Parameters.AddWithValue("@orderOFF", orderOFF);
+                removeOrder.Parameters.AddWithValue("@orderOn", orderON);
+                removeOrder.Parameters.AddWithValue("@orderOff", orderOFF);
                 removeOrder.Parameters.AddWithValue("@pulse", pulse);
                 removeOrder.Parameters.AddWithValue("@hour", hour);
                 removeOrder.Parameters.AddWithValue("@minute", minute);
@@ -889,8 +887,8 @@ namespace NordaTo.Quadaren.MasterSwitch.Databases
                 // Matches the common columns plus domo, round and preset. The relay and zone
                 // columns are not compared.
                 SQLiteCommand removeOrder = new SQLiteCommand("DELETE FROM orders WHERE orderOn=@orderOn AND orderOff=@orderOff AND pulse=@pulse AND hour=@hour AND minute=@minute AND second=@second AND mo=@mo AND tu=@tu AND we=@we AND th=@th AND fr=@fr AND sa=@sa AND su=@su AND domo=@domo AND round=@round AND preset=@preset", connectionSQLite);
-                removeOrder.Parameters.AddWithValue("@orderON", orderON);
-                removeOrder.Parameters.AddWithValue("@orderOFF", orderOFF);
+                removeOrder.Parameters.AddWithValue("@orderOn", orderON);
+                removeOrder.Parameters.AddWithValue("@orderOff", orderOFF);
                 removeOrder.Parameters.AddWithValue("@pulse", pulse);
                 removeOrder.Parameters.AddWithValue("@hour", hour);
                 removeOrder.Parameters.AddWithValue("@minute", minute);
@@ -948,8 +946,8 @@ namespace NordaTo.Quadaren.MasterSwitch.Databases
             {
                 // Matches the common columns plus the 16 m columns.
                 SQLiteCommand removeOrder = new SQLiteCommand("DELETE FROM orders WHERE orderOn=@orderOn AND orderOff=@orderOff AND pulse=@pulse AND hour=@hour AND minute=@minute AND second=@second AND mo=@mo AND tu=@tu AND we=@we AND th=@th AND fr=@fr AND sa=@sa AND su=@su AND m1=@m1 AND m2=@m2 AND m3=@m3 AND m4=@m4 AND m5=@m5 AND m6=@m6 AND m7=@m7 AND m8=@m8 AND m9=@m9 AND m10=@m10 AND m11=@m11 AND m12=@m12 AND m13=@m13 AND m14=@m14 AND m15=@m15 AND m16=@m16", connectionSQLite);
-                removeOrder.Parameters.AddWithValue("@orderON", orderON);
-                removeOrder.Parameters.AddWithValue("@orderOFF", orderOFF);
+                removeOrder.Parameters.AddWithValue("@orderOn", orderON);
+                removeOrder.Parameters.AddWithValue("@orderOff", orderOFF);
                 removeOrder.Parameters.AddWithValue("@pulse", pulse);
                 removeOrder.Parameters.AddWithValue("@hour", hour);
                 removeOrder.Parameters.AddWithValue("@minute", minute);
@@ -1056,8 +1054,8 @@ namespace NordaTo.Quadaren.MasterSwitch.Databases
             {
                 // Matches the common columns plus 16 v, 16 z, 16 m and message.
                 SQLiteCommand removeOrder = new SQLiteCommand("DELETE FROM orders WHERE orderOn=@orderOn AND orderOff=@orderOff AND pulse=@pulse AND hour=@hour AND minute=@minute AND second=@second AND mo=@mo AND tu=@tu AND we=@we AND th=@th AND fr=@fr AND sa=@sa AND su=@su AND v1=@v1 AND v2=@v2 AND v3=@v3 AND v4=@v4 AND v5=@v5 AND v6=@v6 AND v7=@v7 AND v8=@v8 AND v9=@v9 AND v10=@v10 AND v11=@v11 AND v12=@v12 AND v13=@v13 AND v14=@v14 AND v15=@v15 AND v16=@v16 AND z1=@z1 AND z2=@z2 AND z3=@z3 AND z4=@z4 AND z5=@z5 AND z6=@z6 AND z7=@z7 AND z8=@z8 AND z9=@z9 AND z10=@z10 AND z11=@z11 AND z12=@z12 AND z13=@z13 AND z14=@z14 AND z15=@z15 AND z16=@z16 AND m1=@m1 AND m2=@m2 AND m3=@m3 AND m4=@m4 AND m5=@m5 AND m6=@m6 AND m7=@m7 AND m8=@m8 AND m9=@m9 AND m10=@m10 AND m11=@m11 AND m12=@m12 AND m13=@m13 AND m14=@m14 AND m15=@m15 AND m16=@m16 AND message=@message", connectionSQLite);
-                removeOrder.Parameters.AddWithValue("@orderON", orderON);
-                removeOrder.Parameters.AddWithValue("@orderOFF", orderOFF);
+                removeOrder.Parameters.AddWithValue("@orderOn", orderON);
+                removeOrder.Parameters.AddWithValue("@orderOff", orderOFF);
                 removeOrder.Parameters.AddWithValue("@pulse", pulse);
                 removeOrder.Parameters.AddWithValue("@hour", hour);
                 removeOrder.Parameters.AddWithValue("@minute", minute);
@@ -1201,8 +1199,8 @@ namespace NordaTo.Quadaren.MasterSwitch.Databases
                 // Here the round column is compared with extraZone49 and the preset column with
                 // extraZone50. Callers must pass the values that were stored in round and preset.
                 SQLiteCommand removeOrder = new SQLiteCommand("DELETE FROM orders WHERE orderOn=@orderOn AND orderOff=@orderOff AND pulse=@pulse AND hour=@hour AND minute=@minute AND second=@second AND mo=@mo AND tu=@tu AND we=@we AND th=@th AND fr=@fr AND sa=@sa AND su=@su AND v1=@v1 AND v2=@v2 AND v3=@v3 AND v4=@v4 AND v5=@v5 AND v6=@v6 AND v7=@v7 AND v8=@v8 AND v9=@v9 AND v10=@v10 AND v11=@v11 AND v12=@v12 AND v13=@v13 AND v14=@v14 AND v15=@v15 AND v16=@v16 AND z1=@z1 AND z2=@z2 AND z3=@z3 AND z4=@z4 AND z5=@z5 AND z6=@z6 AND z7=@z7 AND z8=@z8 AND z9=@z9 AND z10=@z10 AND z11=@z11 AND z12=@z12 AND z13=@z13 AND z14=@z14 AND z15=@z15 AND z16=@z16 AND m1=@m1 AND m2=@m2 AND m3=@m3 AND m4=@m4 AND m5=@m5 AND m6=@m6 AND m7=@m7 AND m8=@m8 AND m9=@m9 AND m10=@m10 AND m11=@m11 AND m12=@m12 AND m13=@m13 AND m14=@m14 AND m15=@m15 AND m16=@m16 AND round=@extraZone49 AND preset=@extraZone50 AND message=@message AND temp=@temp", connectionSQLite);
-                removeOrder.Parameters.AddWithValue("@orderON", orderON);
-                removeOrder.Parameters.AddWithValue("@orderOFF", orderOFF);
+                removeOrder.Parameters.AddWithValue("@orderOn", orderON);
+                removeOrder.Parameters.AddWithValue("@orderOff", orderOFF);
                 removeOrder.Parameters.AddWithValue("@pulse", pulse);
                 removeOrder.Parameters.AddWithValue("@hour", hour);
                 removeOrder.Parameters.AddWithValue("@minute", minute);
@@ -1337,8 +1335,8 @@ namespace NordaTo.Quadaren.MasterSwitch.Databases
                 // Matches the common columns, 16 v, domo, round, preset, temp, tempa, tempb, 16 z
                 // and message. The m columns are not compared.
                 SQLiteCommand removeOrder = new SQLiteCommand("DELETE FROM orders WHERE orderOn=@orderOn AND orderOff=@orderOff AND pulse=@pulse AND hour=@hour AND minute=@minute AND second=@second AND mo=@mo AND tu=@tu AND we=@we AND th=@th AND fr=@fr AND sa=@sa AND su=@su AND v1=@v1 AND v2=@v2 AND v3=@v3 AND v4=@v4 AND v5=@v5 AND v6=@v6 AND v7=@v7 AND v8=@v8 AND v9=@v9 AND v10=@v10 AND v11=@v11 AND v12=@v12 AND v13=@v13 AND v14=@v14 AND v15=@v15 AND v16=@v16 AND domo=@domo AND round=@round AND preset=@preset AND temp=@temp AND tempa=@tempa AND tempb=@tempb AND z1=@z1 AND z2=@z2 AND z3=@z3 AND z4=@z4 AND z5=@z5 AND z6=@z6 AND z7=@z7 AND z8=@z8 AND z9=@z9 AND z10=@z10 AND z11=@z11 AND z12=@z12 AND z13=@z13 AND z14=@z14 AND z15=@z15 AND z16=@z16 AND message=@message", connectionSQLite);
-                removeOrder.Parameters.AddWithValue("@orderON", orderON);
-                removeOrder.Parameters.AddWithValue("@orderOFF", orderOFF);
+                removeOrder.Parameters.AddWithValue("@orderOn", orderON);
+                removeOrder.Parameters.AddWithValue("@orderOff", orderOFF);
                 removeOrder.Parameters.AddWithValue("@pulse", pulse);
                 removeOrder.Parameters.AddWithValue("@hour", hour);
                 removeOrder.Parameters.AddWithValue("@minute", minute);
@@ -1432,8 +1430,8 @@ namespace NordaTo.Quadaren.MasterSwitch.Databases
             {
                 // Matches the common columns plus the 16 v columns.
                 SQLiteCommand removeOrder = new SQLiteCommand("DELETE FROM orders WHERE orderOn=@orderOn AND orderOff=@orderOff AND pulse=@pulse AND hour=@hour AND minute=@minute AND second=@second AND mo=@mo AND tu=@tu AND we=@we AND th=@th AND fr=@fr AND sa=@sa AND su=@su AND v1=@v1 AND v2=@v2 AND v3=@v3 AND v4=@v4 AND v5=@v5 AND v6=@v6 AND v7=@v7 AND v8=@v8 AND v9=@v9 AND v10=@v10 AND v11=@v11 AND v12=@v12 AND v13=@v13 AND v14=@v14 AND v15=@v15 AND v16=@v16", connectionSQLite);
-                removeOrder.Parameters.AddWithValue("@orderON", orderON);
-                removeOrder.Parameters.AddWithValue("@orderOFF", orderOFF);
+                removeOrder.Parameters.AddWithValue("@orderOn", orderON);
+                removeOrder.Parameters.AddWithValue("@orderOff", orderOFF);
                 removeOrder.Parameters.AddWithValue("@pulse", pulse);
                 removeOrder.Parameters.AddWithValue("@hour", hour);
                 removeOrder.Parameters.AddWithValue("@minute", minute);
@@ -1492,8 +1490,8 @@ namespace NordaTo.Quadaren.MasterSwitch.Databases
                 // Matches the common columns plus v1..v4. Any other columns of the row may hold
                 // anything.
                 SQLiteCommand removeOrder = new SQLiteCommand("DELETE FROM orders WHERE orderOn=@orderOn AND orderOff=@orderOff AND pulse=@pulse AND hour=@hour AND minute=@minute AND second=@second AND mo=@mo AND tu=@tu AND we=@we AND th=@th AND fr=@fr AND sa=@sa AND su=@su AND v1=@v1 AND v2=@v2 AND v3=@v3 AND v4=@v4", connectionSQLite);
-                removeOrder.Parameters.AddWithValue("@orderON", orderON);
-                removeOrder.Parameters.AddWithValue("@orderOFF", orderOFF);
+                removeOrder.Parameters.AddWithValue("@orderOn", orderON);
+                removeOrder.Parameters.AddWithValue("@orderOff", orderOFF);
                 removeOrder.Parameters.AddWithValue("@pulse", pulse);
                 removeOrder.Parameters.AddWithValue("@hour", hour);
                 removeOrder.Parameters.AddWithValue("@minute", minute);
@@ -1543,8 +1541,8 @@ namespace NordaTo.Quadaren.MasterSwitch.Databases
             {
                 // Matches the common columns plus v1..v8.
                 SQLiteCommand removeOrder = new SQLiteCommand("DELETE FROM orders WHERE orderOn=@orderOn AND orderOff=@orderOff AND pulse=@pulse AND hour=@hour AND minute=@minute AND second=@second AND mo=@mo AND tu=@tu AND we=@we AND th=@th AND fr=@fr AND sa=@sa AND su=@su AND v1=@v1 AND v2=@v2 AND v3=@v3 AND v4=@v4 AND v5=@v5 AND v6=@v6 AND v7=@v7 AND v8=@v8", connectionSQLite);
-                removeOrder.Parameters.AddWithValue("@orderON", orderON);
-                removeOrder.Parameters.AddWithValue("@orderOFF", orderOFF);
+                removeOrder.Parameters.AddWithValue("@orderOn", orderON);
+                removeOrder.Parameters.AddWithValue("@orderOff", orderOFF);
                 removeOrder.Parameters.AddWithValue("@pulse", pulse);
                 removeOrder.Parameters.AddWithValue("@hour", hour);
                 removeOrder.Parameters.AddWithValue("@minute", minute);
@@ -1594,8 +1592,8 @@ namespace NordaTo.Quadaren.MasterSwitch.Databases
             {
                 // Matches the common columns plus v1, v2, tempa and tempb.
                 SQLiteCommand removeOrder = new SQLiteCommand("DELETE FROM orders WHERE orderOn=@orderOn AND orderOff=@orderOff AND pulse=@pulse AND hour=@hour AND minute=@minute AND second=@second AND mo=@mo AND tu=@tu AND we=@we AND th=@th AND fr=@fr AND sa=@sa AND su=@su AND v1=@v1 AND v2=@v2 AND tempa=@tempa AND tempb=@tempb", connectionSQLite);
-                removeOrder.Parameters.AddWithValue("@orderON", orderON);
-                removeOrder.Parameters.AddWithValue("@orderOFF", orderOFF);
+                removeOrder.Parameters.AddWithValue("@orderOn", orderON);
+                removeOrder.Parameters.AddWithValue("@orderOff", orderOFF);
                 removeOrder.Parameters.AddWithValue("@pulse", pulse);
                 removeOrder.Parameters.AddWithValue("@hour", hour);
                 removeOrder.Parameters.AddWithValue("@minute", minute);
