@@ -153,7 +153,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Communications {
 
                 if (portOperations.CheckPortConnection(comboBoxPorts.SelectedItem.ToString())) {
                     dialogsWindow = new NordaTo.Quadaren.MasterSwitch.Dialogs.DialogsWindow("OK",
-                        FindResource("Communications_OK2") + "\n" + FindResource("Communications_OK3"));
+                        FindResource("Communications_OK11") + "\n" + FindResource("Communications_OK3"));
                     dialogsWindow.ShowDialog();
 
                     buttonReceiveData.IsEnabled = true;

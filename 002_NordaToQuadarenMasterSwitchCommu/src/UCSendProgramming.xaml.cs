@@ -166,10 +166,9 @@ namespace NordaTo.Quadaren.MasterSwitch.Communications
                     dialogsWindow = new DialogsWindow("error", (String)FindResource("Communications_error11") + "\n" + (String)FindResource("Communications_error12"));
                     dialogsWindow.ShowDialog();
                     EventCloseUserControlSendProgramming();
+                    return;
                 }
 
-                // This runs after the parsing loop even when the catch above has already raised
-                // the close event.
                 AdaptAnnualProgramData();
                 buttonSelectAnnualProgram.IsEnabled = false;
                 buttonChangeAnnualProgram.IsEnabled = true;

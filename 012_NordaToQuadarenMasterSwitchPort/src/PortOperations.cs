@@ -692,8 +692,10 @@ namespace NordaTo.Quadaren.MasterSwitch.Port
                 }
 
                 // Frame numbers up to 100 are subprograms, and larger ones go to the date handling
-                // below. Both tests use the same byte, so exactly one branch runs.
-                if(frameReceivedBuffer[4] < 101)
+                // below. Both tests use the same byte, so exactly one branch runs. The closing frame
+                // (byte 3 equal to 4) is read only up to byte 3, so its later bytes are still the
+                // previous frame's, and neither branch runs for it.
+                if(frameReceivedBuffer[3] != 4 && frameReceivedBuffer[4] < 101)
                 {                       
                     // Maneuver values 0 to 3 map to three-character codes. Any other value appends
                     // nothing, which shortens the line and shifts every later field.
@@ -839,8 +841,8 @@ namespace NordaTo.Quadaren.MasterSwitch.Port
                         subprogramLine += "1";
 
                         // Bit 7 of the byte gives the sign, and the low seven bits give the
-                        // magnitude, with 128 subtracted for negatives. For example, 20 is written
-                        // as "+020".
+                        // magnitude, with 128 subtracted for negatives. The magnitude is padded to
+                        // three digits, so 20 is written as "+020" and 153 as "-025".
                         if(frameReceivedBuffer[19] < 128)
                         {
                             switch(Convert.ToString(frameReceivedBuffer[19]).Length)
@@ -858,7 +860,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Port
                         }
                         else
                         {
-                            switch(Convert.ToString(frameReceivedBuffer[19]).Length)
+                            switch(Convert.ToString(frameReceivedBuffer[19] - 128).Length)
                             {
                                 case 1:
                                     subprogramLine += "-00" + Convert.ToString(frameReceivedBuffer[19] - 128);
@@ -889,7 +891,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Port
                         }
                         else
                         {
-                            switch(Convert.ToString(frameReceivedBuffer[20]).Length)
+                            switch(Convert.ToString(frameReceivedBuffer[20] - 128).Length)
                             {
                                 case 1:
                                     subprogramLine += "-00" + Convert.ToString(frameReceivedBuffer[20] - 128);
@@ -977,7 +979,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Port
 
                 // Frames numbered 101 to 119 are passed on as 1 to 19, together with their bytes 5
                 // to 24. Numbers above 119 match no case and are ignored.
-                if(frameReceivedBuffer[4] > 100)
+                if(frameReceivedBuffer[3] != 4 && frameReceivedBuffer[4] > 100)
                 {
                     DateOperations dateOperations = new DateOperations();
 
@@ -1114,8 +1116,9 @@ namespace NordaTo.Quadaren.MasterSwitch.Port
                             
                         }
 
-                        // All stored annual frames are removed after the file text has been built.
-                        DataPort.RemoveAnnualProgramFrame(connectionSQLiteDataPort).ExecuteNonQuery(); //Clear all frames.
+                        // All returned annual frames are removed after the file text has been built,
+                        // so the next read starts from an empty table.
+                        DataPort.RemoveReturnedAnnualFrame(connectionSQLiteDataPort).ExecuteNonQuery(); //Clear all frames.
                     }
 
                     // The "#" terminator is always written, so a read with no codes found produces
