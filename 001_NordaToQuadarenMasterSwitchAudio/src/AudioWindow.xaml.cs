@@ -568,8 +568,11 @@ namespace NordaTo.Quadaren.MasterSwitch.Audio
 									}
 									catch
 									{
+										// DoWork runs off the UI thread, so the dialog is shown through the Dispatcher.
+										Dispatcher.Invoke(() => {
 										dialogsWindow = new DialogsWindow("error", (string)FindResource("Audio_error10") + "\n" + (string)FindResource("Audio_error11"));
 										dialogsWindow.ShowDialog();
+										});
 										fatalError = true;
 										backgroundWorkerSendData.CancelAsync();
 										return;
@@ -587,8 +590,10 @@ namespace NordaTo.Quadaren.MasterSwitch.Audio
 								}
 								catch
 								{
+									Dispatcher.Invoke(() => {
 									dialogsWindow = new DialogsWindow("error", (string)FindResource("Audio_error10") + "\n" + (string)FindResource("Audio_error11"));
 									dialogsWindow.ShowDialog();
+									});
 									fatalError = true;
 									backgroundWorkerSendData.CancelAsync();
 									return;
