@@ -55,19 +55,11 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             this.StartClock();
             switch (this.deviceType)
             {
-                case "GM-163-T":
-                    UCDeviceGM_163_T ucDeviceGM_163_T = new UCDeviceGM_163_T();
+                case "GM-320-T":
+                    UCDeviceGM_320_T ucDeviceGM_320_T = new UCDeviceGM_320_T();
                     // The editor's close event is routed to CloseWindow, which closes without the
                     // confirmation dialog. The Closing handler still runs and clears the pending
                     // orders.
-                    ucDeviceGM_163_T.EventCloseGeneralUserControl += new UCDeviceGM_163_T.CloseGeneralUserControl(this.CloseWindow);
-                    ucDeviceGM_163_T.EditingSubprogramFile = this.EditingSubprogramFile;
-                    ucDeviceGM_163_T.RecoveredSubprogramFileContent = this.RecoveredSubprogramFileContent;
-                    ucDeviceGM_163_T.SubprogramFilePath = this.SubprogramFilePath;
-                    this.generalUserControl.Content = ucDeviceGM_163_T;
-                    break;
-                case "GM-320-T":
-                    UCDeviceGM_320_T ucDeviceGM_320_T = new UCDeviceGM_320_T();
                     ucDeviceGM_320_T.EventCloseGeneralUserControl += new UCDeviceGM_320_T.CloseGeneralUserControl(this.CloseWindow);
                     ucDeviceGM_320_T.EditingSubprogramFile = this.EditingSubprogramFile;
                     ucDeviceGM_320_T.RecoveredSubprogramFileContent = this.RecoveredSubprogramFileContent;
@@ -83,62 +75,6 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                     ucDeviceGM_483_T.SubprogramFilePath = this.SubprogramFilePath;
                     this.generalUserControl.Content = ucDeviceGM_483_T;
                     break;
-                case "DM-250-T":
-                    UCDeviceDM_250_T ucDeviceDM_250_T = new UCDeviceDM_250_T();
-                    ucDeviceDM_250_T.EventCloseGeneralUserControl += new UCDeviceDM_250_T.CloseGeneralUserControl(this.CloseWindow);
-                    ucDeviceDM_250_T.EditingSubprogramFile = this.EditingSubprogramFile;
-                    ucDeviceDM_250_T.RecoveredSubprogramFileContent = this.RecoveredSubprogramFileContent;
-                    ucDeviceDM_250_T.SubprogramFilePath = this.SubprogramFilePath;
-                    this.generalUserControl.Content = ucDeviceDM_250_T;
-                    break;
-                case "PLC-T4":
-                    UCDevicePLC_T4 ucDevicePLC_T4 = new UCDevicePLC_T4();
-                    ucDevicePLC_T4.EventCloseGeneralUserControl += new UCDevicePLC_T4.CloseGeneralUserControl(this.CloseWindow);
-                    ucDevicePLC_T4.EditingSubprogramFile = this.EditingSubprogramFile;
-                    ucDevicePLC_T4.RecoveredSubprogramFileContent = this.RecoveredSubprogramFileContent;
-                    ucDevicePLC_T4.SubprogramFilePath = this.SubprogramFilePath;
-                    this.generalUserControl.Content = ucDevicePLC_T4;
-                    break;
-                case "PLC-T8":
-                    UCDevicePLC_T8 ucDevicePLC_T8 = new UCDevicePLC_T8();
-                    ucDevicePLC_T8.EventCloseGeneralUserControl += new UCDevicePLC_T8.CloseGeneralUserControl(this.CloseWindow);
-                    ucDevicePLC_T8.EditingSubprogramFile = this.EditingSubprogramFile;
-                    ucDevicePLC_T8.RecoveredSubprogramFileContent = this.RecoveredSubprogramFileContent;
-                    ucDevicePLC_T8.SubprogramFilePath = this.SubprogramFilePath;
-                    this.generalUserControl.Content = ucDevicePLC_T8;
-                    break;
-                case "PLC-T16":
-                    UCDevicePLC_T16 ucDevicePLC_T16 = new UCDevicePLC_T16();
-                    ucDevicePLC_T16.EventCloseGeneralUserControl += new UCDevicePLC_T16.CloseGeneralUserControl(this.CloseWindow);
-                    ucDevicePLC_T16.EditingSubprogramFile = this.EditingSubprogramFile;
-                    ucDevicePLC_T16.RecoveredSubprogramFileContent = this.RecoveredSubprogramFileContent;
-                    ucDevicePLC_T16.SubprogramFilePath = this.SubprogramFilePath;
-                    this.generalUserControl.Content = ucDevicePLC_T16;
-                    break;
-                case "DIGI-9-T":
-                    UCDeviceDIGI_9_T ucDeviceDIGI_9_T = new UCDeviceDIGI_9_T();
-                    ucDeviceDIGI_9_T.EventCloseGeneralUserControl += new UCDeviceDIGI_9_T.CloseGeneralUserControl(this.CloseWindow);
-                    ucDeviceDIGI_9_T.EditingSubprogramFile = this.EditingSubprogramFile;
-                    ucDeviceDIGI_9_T.RecoveredSubprogramFileContent = this.RecoveredSubprogramFileContent;
-                    ucDeviceDIGI_9_T.SubprogramFilePath = this.SubprogramFilePath;
-                    this.generalUserControl.Content = ucDeviceDIGI_9_T;
-                    break;
-                case "DIGI-17-T":
-                    UCDeviceDIGI_17_T ucDeviceDIGI_17_T = new UCDeviceDIGI_17_T();
-                    ucDeviceDIGI_17_T.EventCloseGeneralUserControl += new UCDeviceDIGI_17_T.CloseGeneralUserControl(this.CloseWindow);
-                    ucDeviceDIGI_17_T.EditingSubprogramFile = this.EditingSubprogramFile;
-                    ucDeviceDIGI_17_T.RecoveredSubprogramFileContent = this.RecoveredSubprogramFileContent;
-                    ucDeviceDIGI_17_T.SubprogramFilePath = this.SubprogramFilePath;
-                    this.generalUserControl.Content = ucDeviceDIGI_17_T;
-                    break;
-                case "DIGI-89-T":
-                    UCDeviceDIGI_89_T ucDeviceDIGI_89_T = new UCDeviceDIGI_89_T();
-                    ucDeviceDIGI_89_T.EventCloseGeneralUserControl += new UCDeviceDIGI_89_T.CloseGeneralUserControl(this.CloseWindow);
-                    ucDeviceDIGI_89_T.EditingSubprogramFile = this.EditingSubprogramFile;
-                    ucDeviceDIGI_89_T.RecoveredSubprogramFileContent = this.RecoveredSubprogramFileContent;
-                    ucDeviceDIGI_89_T.SubprogramFilePath = this.SubprogramFilePath;
-                    this.generalUserControl.Content = ucDeviceDIGI_89_T;
-                    break;
                 case "DIGI-1617-T":
                     UCDeviceDIGI_1617_T ucDeviceDIGI_1617_T = new UCDeviceDIGI_1617_T();
                     ucDeviceDIGI_1617_T.EventCloseGeneralUserControl += new UCDeviceDIGI_1617_T.CloseGeneralUserControl(this.CloseWindow);
@@ -146,30 +82,6 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                     ucDeviceDIGI_1617_T.RecoveredSubprogramFileContent = this.RecoveredSubprogramFileContent;
                     ucDeviceDIGI_1617_T.SubprogramFilePath = this.SubprogramFilePath;
                     this.generalUserControl.Content = ucDeviceDIGI_1617_T;
-                    break;
-                case "TMP-T2":
-                    UCDeviceTMP_T2 ucDeviceTMP_T2 = new UCDeviceTMP_T2();
-                    ucDeviceTMP_T2.EventCloseGeneralUserControl += new UCDeviceTMP_T2.CloseGeneralUserControl(this.CloseWindow);
-                    ucDeviceTMP_T2.EditingSubprogramFile = this.EditingSubprogramFile;
-                    ucDeviceTMP_T2.RecoveredSubprogramFileContent = this.RecoveredSubprogramFileContent;
-                    ucDeviceTMP_T2.SubprogramFilePath = this.SubprogramFilePath;
-                    this.generalUserControl.Content = ucDeviceTMP_T2;
-                    break;
-                case "ANG-T1":
-                    UCDeviceANG_T1 ucDeviceANG_T1 = new UCDeviceANG_T1();
-                    ucDeviceANG_T1.EventCloseGeneralUserControl += new UCDeviceANG_T1.CloseGeneralUserControl(this.CloseWindow);
-                    ucDeviceANG_T1.EditingSubprogramFile = this.EditingSubprogramFile;
-                    ucDeviceANG_T1.RecoveredSubprogramFileContent = this.RecoveredSubprogramFileContent;
-                    ucDeviceANG_T1.SubprogramFilePath = this.SubprogramFilePath;
-                    this.generalUserControl.Content = ucDeviceANG_T1;
-                    break;
-                case "MST-14":
-                    UCDeviceMST_14 ucDeviceMST_14 = new UCDeviceMST_14();
-                    ucDeviceMST_14.EventCloseGeneralUserControl += new UCDeviceMST_14.CloseGeneralUserControl(this.CloseWindow);
-                    ucDeviceMST_14.EditingSubprogramFile = this.EditingSubprogramFile;
-                    ucDeviceMST_14.RecoveredSubprogramFileContent = this.RecoveredSubprogramFileContent;
-                    ucDeviceMST_14.SubprogramFilePath = this.SubprogramFilePath;
-                    this.generalUserControl.Content = ucDeviceMST_14;
                     break;
             }
         }

@@ -2,9 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using System.Windows.Controls;
-using static NordaTo.Quadaren.MasterSwitch.Languages.ConstantsLanguages;
-using static NordaTo.Quadaren.MasterSwitch.Help.Help;
-using static NordaTo.Quadaren.MasterSwitch.File.SQLiteTables;
 
 namespace NordaTo.Quadaren.MasterSwitch.Subprogram
 {
@@ -116,6 +113,11 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
         /// </summary>
         private void ResetControls()
         {
+            // The "all" boxes are cleared first: while one of them is ticked, clearing a box of its
+            // group ticks that box again.
+            checkBoxAllVias.IsChecked = false;
+            checkBoxAllZones.IsChecked = false;
+            checkBoxAllMessages.IsChecked = false;
             radioButtonOn.IsChecked = false;
             radioButtonOff.IsChecked = false;
             radioButtonPulse.IsChecked = false;

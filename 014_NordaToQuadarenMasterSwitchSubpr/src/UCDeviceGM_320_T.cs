@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Data;
-using NordaTo.Quadaren.Dialogs;
 using System.Data.SQLite;
 
 namespace NordaTo.Quadaren.MasterSwitch.Subprogram
@@ -16,7 +15,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
         private void ShowIcons()
         {
             //SW0_0
-            for (byte SW0_0f = 0; SW0_0f < dataGridSubprogramData.Items.Count; SW0_0f++)
+            for (int SW0_0f = 0; SW0_0f < dataGridSubprogramData.Items.Count; SW0_0f++)
             {
                 // The test compares the text form of the cell. A stored integer 1, a long 1 and a
                 // string "1" all match. A boolean true gives "True" and a decimal 1.0 does not
@@ -36,7 +35,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //SW0_0
-            for (byte SW0_0f = 0; SW0_0f < dataGridSubprogramData.Items.Count; SW0_0f++)
+            for (int SW0_0f = 0; SW0_0f < dataGridSubprogramData.Items.Count; SW0_0f++)
             {
                 // The "1" pass for this column runs first, but the order of the two passes does
                 // not matter. A cell already set to "■" no longer reads as "1" or "0", so this
@@ -52,7 +51,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //SW0_1
-            for (byte SW0_1f = 0; SW0_1f < dataGridSubprogramData.Items.Count; SW0_1f++)
+            for (int SW0_1f = 0; SW0_1f < dataGridSubprogramData.Items.Count; SW0_1f++)
             {
                 // Every column is walked twice over all rows, so the work grows as rows × columns
                 // × 2. With 58 columns and 30 rows that is 3480 cell tests per call.
@@ -67,7 +66,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //SW0_1
-            for (byte SW0_1f = 0; SW0_1f < dataGridSubprogramData.Items.Count; SW0_1f++)
+            for (int SW0_1f = 0; SW0_1f < dataGridSubprogramData.Items.Count; SW0_1f++)
             {
                 // Items follows the grid's current view, and Items.Count is read again on every
                 // step. Rows hidden by a filter on the view are not in Items, so they are not
@@ -80,7 +79,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //SW0_2
-            for (byte SW0_2f = 0; SW0_2f < dataGridSubprogramData.Items.Count; SW0_2f++)
+            for (int SW0_2f = 0; SW0_2f < dataGridSubprogramData.Items.Count; SW0_2f++)
             {
                 // ItemArray builds a new array of all the row's values each time it is read, so
                 // every test copies the whole row. The table has at least 61 columns, and each
@@ -97,7 +96,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //SW0_2
-            for (byte SW0_2f = 0; SW0_2f < dataGridSubprogramData.Items.Count; SW0_2f++)
+            for (int SW0_2f = 0; SW0_2f < dataGridSubprogramData.Items.Count; SW0_2f++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[SW0_2f] as DataRowView).Row.ItemArray[2]) == "0")
                 {
@@ -108,7 +107,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
 
 
             //L5V
-            for (byte L5Vf = 0; L5Vf < dataGridSubprogramData.Items.Count; L5Vf++)
+            for (int L5Vf = 0; L5Vf < dataGridSubprogramData.Items.Count; L5Vf++)
             {
                 // Columns 3, 4 and 5 are not converted and keep whatever they hold. The handled
                 // columns are 0 to 2 and 6 to 60, which is 3 + 55 = 58 columns in all.
@@ -119,7 +118,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //L5V
-            for (byte L5Vf = 0; L5Vf < dataGridSubprogramData.Items.Count; L5Vf++)
+            for (int L5Vf = 0; L5Vf < dataGridSubprogramData.Items.Count; L5Vf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[L5Vf] as DataRowView).Row.ItemArray[6]) == "0")
                 {
@@ -129,7 +128,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //FlT
-            for (byte FlTf = 0; FlTf < dataGridSubprogramData.Items.Count; FlTf++)
+            for (int FlTf = 0; FlTf < dataGridSubprogramData.Items.Count; FlTf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[FlTf] as DataRowView).Row.ItemArray[7]) == "1")
                 {
@@ -140,7 +139,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //FlT
-            for (byte FlTf = 0; FlTf < dataGridSubprogramData.Items.Count; FlTf++)
+            for (int FlTf = 0; FlTf < dataGridSubprogramData.Items.Count; FlTf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[FlTf] as DataRowView).Row.ItemArray[7]) == "0")
                 {
@@ -150,7 +149,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //PEV
-            for (byte PEVf = 0; PEVf < dataGridSubprogramData.Items.Count; PEVf++)
+            for (int PEVf = 0; PEVf < dataGridSubprogramData.Items.Count; PEVf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[PEVf] as DataRowView).Row.ItemArray[8]) == "1")
                 {
@@ -161,7 +160,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //PEV
-            for (byte PEVf = 0; PEVf < dataGridSubprogramData.Items.Count; PEVf++)
+            for (int PEVf = 0; PEVf < dataGridSubprogramData.Items.Count; PEVf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[PEVf] as DataRowView).Row.ItemArray[8]) == "0")
                 {
@@ -171,7 +170,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //L2V
-            for (byte L2Vf = 0; L2Vf < dataGridSubprogramData.Items.Count; L2Vf++)
+            for (int L2Vf = 0; L2Vf < dataGridSubprogramData.Items.Count; L2Vf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[L2Vf] as DataRowView).Row.ItemArray[9]) == "1")
                 {
@@ -183,7 +182,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //L2V
-            for (byte L2Vf = 0; L2Vf < dataGridSubprogramData.Items.Count; L2Vf++)
+            for (int L2Vf = 0; L2Vf < dataGridSubprogramData.Items.Count; L2Vf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[L2Vf] as DataRowView).Row.ItemArray[9]) == "0")
                 {
@@ -193,7 +192,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //Lo
-            for (byte Lof = 0; Lof < dataGridSubprogramData.Items.Count; Lof++)
+            for (int Lof = 0; Lof < dataGridSubprogramData.Items.Count; Lof++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[Lof] as DataRowView).Row.ItemArray[10]) == "1")
                 {
@@ -202,7 +201,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //Lo
-            for (byte Lof = 0; Lof < dataGridSubprogramData.Items.Count; Lof++)
+            for (int Lof = 0; Lof < dataGridSubprogramData.Items.Count; Lof++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[Lof] as DataRowView).Row.ItemArray[10]) == "0")
                 {
@@ -212,7 +211,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //LED
-            for (byte LEDf = 0; LEDf < dataGridSubprogramData.Items.Count; LEDf++)
+            for (int LEDf = 0; LEDf < dataGridSubprogramData.Items.Count; LEDf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[LEDf] as DataRowView).Row.ItemArray[11]) == "1")
                 {
@@ -224,7 +223,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //LED
-            for (byte LEDf = 0; LEDf < dataGridSubprogramData.Items.Count; LEDf++)
+            for (int LEDf = 0; LEDf < dataGridSubprogramData.Items.Count; LEDf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[LEDf] as DataRowView).Row.ItemArray[11]) == "0")
                 {
@@ -234,7 +233,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //MUTE
-            for (byte MUTEf = 0; MUTEf < dataGridSubprogramData.Items.Count; MUTEf++)
+            for (int MUTEf = 0; MUTEf < dataGridSubprogramData.Items.Count; MUTEf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[MUTEf] as DataRowView).Row.ItemArray[12]) == "1")
                 {
@@ -243,7 +242,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //MUTE
-            for (byte MUTEf = 0; MUTEf < dataGridSubprogramData.Items.Count; MUTEf++)
+            for (int MUTEf = 0; MUTEf < dataGridSubprogramData.Items.Count; MUTEf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[MUTEf] as DataRowView).Row.ItemArray[12]) == "0")
                 {
@@ -253,7 +252,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //CMPS
-            for (byte CMPSf = 0; CMPSf < dataGridSubprogramData.Items.Count; CMPSf++)
+            for (int CMPSf = 0; CMPSf < dataGridSubprogramData.Items.Count; CMPSf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[CMPSf] as DataRowView).Row.ItemArray[13]) == "1")
                 {
@@ -262,7 +261,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //CMPS
-            for (byte CMPSf = 0; CMPSf < dataGridSubprogramData.Items.Count; CMPSf++)
+            for (int CMPSf = 0; CMPSf < dataGridSubprogramData.Items.Count; CMPSf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[CMPSf] as DataRowView).Row.ItemArray[13]) == "0")
                 {
@@ -272,7 +271,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //LN2V
-            for (byte LN2Vf = 0; LN2Vf < dataGridSubprogramData.Items.Count; LN2Vf++)
+            for (int LN2Vf = 0; LN2Vf < dataGridSubprogramData.Items.Count; LN2Vf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[LN2Vf] as DataRowView).Row.ItemArray[14]) == "1")
                 {
@@ -281,7 +280,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //LN2V
-            for (byte LN2Vf = 0; LN2Vf < dataGridSubprogramData.Items.Count; LN2Vf++)
+            for (int LN2Vf = 0; LN2Vf < dataGridSubprogramData.Items.Count; LN2Vf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[LN2Vf] as DataRowView).Row.ItemArray[14]) == "0")
                 {
@@ -291,7 +290,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //LNVLV
-            for (byte LNVLVf = 0; LNVLVf < dataGridSubprogramData.Items.Count; LNVLVf++)
+            for (int LNVLVf = 0; LNVLVf < dataGridSubprogramData.Items.Count; LNVLVf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[LNVLVf] as DataRowView).Row.ItemArray[15]) == "1")
                 {
@@ -300,7 +299,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //LNVLV
-            for (byte LNVLVf = 0; LNVLVf < dataGridSubprogramData.Items.Count; LNVLVf++)
+            for (int LNVLVf = 0; LNVLVf < dataGridSubprogramData.Items.Count; LNVLVf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[LNVLVf] as DataRowView).Row.ItemArray[15]) == "0")
                 {
@@ -310,7 +309,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //HFT
-            for (byte HFTf = 0; HFTf < dataGridSubprogramData.Items.Count; HFTf++)
+            for (int HFTf = 0; HFTf < dataGridSubprogramData.Items.Count; HFTf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[HFTf] as DataRowView).Row.ItemArray[16]) == "1")
                 {
@@ -319,7 +318,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //HFT
-            for (byte HFTf = 0; HFTf < dataGridSubprogramData.Items.Count; HFTf++)
+            for (int HFTf = 0; HFTf < dataGridSubprogramData.Items.Count; HFTf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[HFTf] as DataRowView).Row.ItemArray[16]) == "0")
                 {
@@ -329,7 +328,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //HL3V
-            for (byte HL3Vf = 0; HL3Vf < dataGridSubprogramData.Items.Count; HL3Vf++)
+            for (int HL3Vf = 0; HL3Vf < dataGridSubprogramData.Items.Count; HL3Vf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[HL3Vf] as DataRowView).Row.ItemArray[17]) == "1")
                 {
@@ -338,7 +337,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //HL3V
-            for (byte HL3Vf = 0; HL3Vf < dataGridSubprogramData.Items.Count; HL3Vf++)
+            for (int HL3Vf = 0; HL3Vf < dataGridSubprogramData.Items.Count; HL3Vf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[HL3Vf] as DataRowView).Row.ItemArray[17]) == "0")
                 {
@@ -348,7 +347,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //L6T
-            for (byte L6Tf = 0; L6Tf < dataGridSubprogramData.Items.Count; L6Tf++)
+            for (int L6Tf = 0; L6Tf < dataGridSubprogramData.Items.Count; L6Tf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[L6Tf] as DataRowView).Row.ItemArray[18]) == "1")
                 {
@@ -357,7 +356,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //L6T
-            for (byte L6Tf = 0; L6Tf < dataGridSubprogramData.Items.Count; L6Tf++)
+            for (int L6Tf = 0; L6Tf < dataGridSubprogramData.Items.Count; L6Tf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[L6Tf] as DataRowView).Row.ItemArray[18]) == "0")
                 {
@@ -367,7 +366,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //CT1V
-            for (byte CT1Vf = 0; CT1Vf < dataGridSubprogramData.Items.Count; CT1Vf++)
+            for (int CT1Vf = 0; CT1Vf < dataGridSubprogramData.Items.Count; CT1Vf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[CT1Vf] as DataRowView).Row.ItemArray[19]) == "1")
                 {
@@ -376,7 +375,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //CT1V
-            for (byte CT1Vf = 0; CT1Vf < dataGridSubprogramData.Items.Count; CT1Vf++)
+            for (int CT1Vf = 0; CT1Vf < dataGridSubprogramData.Items.Count; CT1Vf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[CT1Vf] as DataRowView).Row.ItemArray[19]) == "0")
                 {
@@ -386,7 +385,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //CTRL
-            for (byte CTRLf = 0; CTRLf < dataGridSubprogramData.Items.Count; CTRLf++)
+            for (int CTRLf = 0; CTRLf < dataGridSubprogramData.Items.Count; CTRLf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[CTRLf] as DataRowView).Row.ItemArray[20]) == "1")
                 {
@@ -395,7 +394,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //CTRL
-            for (byte CTRLf = 0; CTRLf < dataGridSubprogramData.Items.Count; CTRLf++)
+            for (int CTRLf = 0; CTRLf < dataGridSubprogramData.Items.Count; CTRLf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[CTRLf] as DataRowView).Row.ItemArray[20]) == "0")
                 {
@@ -405,7 +404,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //VS
-            for (byte VSf = 0; VSf < dataGridSubprogramData.Items.Count; VSf++)
+            for (int VSf = 0; VSf < dataGridSubprogramData.Items.Count; VSf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[VSf] as DataRowView).Row.ItemArray[21]) == "1")
                 {
@@ -414,7 +413,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //VS
-            for (byte VSf = 0; VSf < dataGridSubprogramData.Items.Count; VSf++)
+            for (int VSf = 0; VSf < dataGridSubprogramData.Items.Count; VSf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[VSf] as DataRowView).Row.ItemArray[21]) == "0")
                 {
@@ -424,7 +423,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //MIC
-            for (byte MICf = 0; MICf < dataGridSubprogramData.Items.Count; MICf++)
+            for (int MICf = 0; MICf < dataGridSubprogramData.Items.Count; MICf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[MICf] as DataRowView).Row.ItemArray[22]) == "1")
                 {
@@ -433,7 +432,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //MIC
-            for (byte MICf = 0; MICf < dataGridSubprogramData.Items.Count; MICf++)
+            for (int MICf = 0; MICf < dataGridSubprogramData.Items.Count; MICf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[MICf] as DataRowView).Row.ItemArray[22]) == "0")
                 {
@@ -443,7 +442,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //SpL
-            for (byte SpLf = 0; SpLf < dataGridSubprogramData.Items.Count; SpLf++)
+            for (int SpLf = 0; SpLf < dataGridSubprogramData.Items.Count; SpLf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[SpLf] as DataRowView).Row.ItemArray[23]) == "1")
                 {
@@ -452,7 +451,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //SpL
-            for (byte SpLf = 0; SpLf < dataGridSubprogramData.Items.Count; SpLf++)
+            for (int SpLf = 0; SpLf < dataGridSubprogramData.Items.Count; SpLf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[SpLf] as DataRowView).Row.ItemArray[23]) == "0")
                 {
@@ -462,7 +461,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //SAI1
-            for (byte SAI1f = 0; SAI1f < dataGridSubprogramData.Items.Count; SAI1f++)
+            for (int SAI1f = 0; SAI1f < dataGridSubprogramData.Items.Count; SAI1f++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[SAI1f] as DataRowView).Row.ItemArray[24]) == "1")
                 {
@@ -471,7 +470,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //SAI1
-            for (byte SAI1f = 0; SAI1f < dataGridSubprogramData.Items.Count; SAI1f++)
+            for (int SAI1f = 0; SAI1f < dataGridSubprogramData.Items.Count; SAI1f++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[SAI1f] as DataRowView).Row.ItemArray[24]) == "0")
                 {
@@ -481,7 +480,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //SENS
-            for (byte SENSf = 0; SENSf < dataGridSubprogramData.Items.Count; SENSf++)
+            for (int SENSf = 0; SENSf < dataGridSubprogramData.Items.Count; SENSf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[SENSf] as DataRowView).Row.ItemArray[25]) == "1")
                 {
@@ -490,7 +489,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //SENS
-            for (byte SENSf = 0; SENSf < dataGridSubprogramData.Items.Count; SENSf++)
+            for (int SENSf = 0; SENSf < dataGridSubprogramData.Items.Count; SENSf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[SENSf] as DataRowView).Row.ItemArray[25]) == "0")
                 {
@@ -500,7 +499,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //CALL HOLD
-            for (byte HOLDf = 0; HOLDf < dataGridSubprogramData.Items.Count; HOLDf++)
+            for (int HOLDf = 0; HOLDf < dataGridSubprogramData.Items.Count; HOLDf++)
             {
                 // The variables here are named HOLD under the CALL HOLD header. Both passes test
                 // and write column 26.
@@ -511,7 +510,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //CALL HOLD
-            for (byte HOLDf = 0; HOLDf < dataGridSubprogramData.Items.Count; HOLDf++)
+            for (int HOLDf = 0; HOLDf < dataGridSubprogramData.Items.Count; HOLDf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[HOLDf] as DataRowView).Row.ItemArray[26]) == "0")
                 {
@@ -521,7 +520,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //otHOLD
-            for (byte otHOLDf = 0; otHOLDf < dataGridSubprogramData.Items.Count; otHOLDf++)
+            for (int otHOLDf = 0; otHOLDf < dataGridSubprogramData.Items.Count; otHOLDf++)
             {
                 // This column, 27, directly follows CALL HOLD at 26. Its "1" and "0" passes use
                 // the same index.
@@ -532,7 +531,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //otHOLD
-            for (byte otHOLDf = 0; otHOLDf < dataGridSubprogramData.Items.Count; otHOLDf++)
+            for (int otHOLDf = 0; otHOLDf < dataGridSubprogramData.Items.Count; otHOLDf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[otHOLDf] as DataRowView).Row.ItemArray[27]) == "0")
                 {
@@ -542,7 +541,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //HS
-            for (byte HSf = 0; HSf < dataGridSubprogramData.Items.Count; HSf++)
+            for (int HSf = 0; HSf < dataGridSubprogramData.Items.Count; HSf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[HSf] as DataRowView).Row.ItemArray[28]) == "1")
                 {
@@ -551,7 +550,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //HS
-            for (byte HSf = 0; HSf < dataGridSubprogramData.Items.Count; HSf++)
+            for (int HSf = 0; HSf < dataGridSubprogramData.Items.Count; HSf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[HSf] as DataRowView).Row.ItemArray[28]) == "0")
                 {
@@ -561,7 +560,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //PU
-            for (byte PUf = 0; PUf < dataGridSubprogramData.Items.Count; PUf++)
+            for (int PUf = 0; PUf < dataGridSubprogramData.Items.Count; PUf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[PUf] as DataRowView).Row.ItemArray[29]) == "1")
                 {
@@ -570,7 +569,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //PU
-            for (byte PUf = 0; PUf < dataGridSubprogramData.Items.Count; PUf++)
+            for (int PUf = 0; PUf < dataGridSubprogramData.Items.Count; PUf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[PUf] as DataRowView).Row.ItemArray[29]) == "0")
                 {
@@ -580,7 +579,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //INIT
-            for (byte INITf = 0; INITf < dataGridSubprogramData.Items.Count; INITf++)
+            for (int INITf = 0; INITf < dataGridSubprogramData.Items.Count; INITf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[INITf] as DataRowView).Row.ItemArray[30]) == "1")
                 {
@@ -589,7 +588,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //INIT
-            for (byte INITf = 0; INITf < dataGridSubprogramData.Items.Count; INITf++)
+            for (int INITf = 0; INITf < dataGridSubprogramData.Items.Count; INITf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[INITf] as DataRowView).Row.ItemArray[30]) == "0")
                 {
@@ -599,7 +598,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //SC
-            for (byte SCf = 0; SCf < dataGridSubprogramData.Items.Count; SCf++)
+            for (int SCf = 0; SCf < dataGridSubprogramData.Items.Count; SCf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[SCf] as DataRowView).Row.ItemArray[31]) == "1")
                 {
@@ -608,7 +607,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //SC
-            for (byte SCf = 0; SCf < dataGridSubprogramData.Items.Count; SCf++)
+            for (int SCf = 0; SCf < dataGridSubprogramData.Items.Count; SCf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[SCf] as DataRowView).Row.ItemArray[31]) == "0")
                 {
@@ -618,7 +617,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //SPEED
-            for (byte SPEEDf = 0; SPEEDf < dataGridSubprogramData.Items.Count; SPEEDf++)
+            for (int SPEEDf = 0; SPEEDf < dataGridSubprogramData.Items.Count; SPEEDf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[SPEEDf] as DataRowView).Row.ItemArray[32]) == "1")
                 {
@@ -627,7 +626,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //SPEED
-            for (byte SPEEDf = 0; SPEEDf < dataGridSubprogramData.Items.Count; SPEEDf++)
+            for (int SPEEDf = 0; SPEEDf < dataGridSubprogramData.Items.Count; SPEEDf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[SPEEDf] as DataRowView).Row.ItemArray[32]) == "0")
                 {
@@ -637,7 +636,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //RING
-            for (byte RINGf = 0; RINGf < dataGridSubprogramData.Items.Count; RINGf++)
+            for (int RINGf = 0; RINGf < dataGridSubprogramData.Items.Count; RINGf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[RINGf] as DataRowView).Row.ItemArray[33]) == "1")
                 {
@@ -646,7 +645,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //RING
-            for (byte RINGf = 0; RINGf < dataGridSubprogramData.Items.Count; RINGf++)
+            for (int RINGf = 0; RINGf < dataGridSubprogramData.Items.Count; RINGf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[RINGf] as DataRowView).Row.ItemArray[33]) == "0")
                 {
@@ -656,7 +655,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //BZI1
-            for (byte BZI1f = 0; BZI1f < dataGridSubprogramData.Items.Count; BZI1f++)
+            for (int BZI1f = 0; BZI1f < dataGridSubprogramData.Items.Count; BZI1f++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[BZI1f] as DataRowView).Row.ItemArray[34]) == "1")
                 {
@@ -665,7 +664,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //BZI1
-            for (byte BZI1f = 0; BZI1f < dataGridSubprogramData.Items.Count; BZI1f++)
+            for (int BZI1f = 0; BZI1f < dataGridSubprogramData.Items.Count; BZI1f++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[BZI1f] as DataRowView).Row.ItemArray[34]) == "0")
                 {
@@ -675,7 +674,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //BZB2
-            for (byte BZB2f = 0; BZB2f < dataGridSubprogramData.Items.Count; BZB2f++)
+            for (int BZB2f = 0; BZB2f < dataGridSubprogramData.Items.Count; BZB2f++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[BZB2f] as DataRowView).Row.ItemArray[35]) == "1")
                 {
@@ -684,7 +683,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //BZB2
-            for (byte BZB2f = 0; BZB2f < dataGridSubprogramData.Items.Count; BZB2f++)
+            for (int BZB2f = 0; BZB2f < dataGridSubprogramData.Items.Count; BZB2f++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[BZB2f] as DataRowView).Row.ItemArray[35]) == "0")
                 {
@@ -694,7 +693,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //CALL
-            for (byte CALLf = 0; CALLf < dataGridSubprogramData.Items.Count; CALLf++)
+            for (int CALLf = 0; CALLf < dataGridSubprogramData.Items.Count; CALLf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[CALLf] as DataRowView).Row.ItemArray[36]) == "1")
                 {
@@ -703,7 +702,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //CALL
-            for (byte CALLf = 0; CALLf < dataGridSubprogramData.Items.Count; CALLf++)
+            for (int CALLf = 0; CALLf < dataGridSubprogramData.Items.Count; CALLf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[CALLf] as DataRowView).Row.ItemArray[36]) == "0")
                 {
@@ -713,7 +712,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //BZ
-            for (byte BZf = 0; BZf < dataGridSubprogramData.Items.Count; BZf++)
+            for (int BZf = 0; BZf < dataGridSubprogramData.Items.Count; BZf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[BZf] as DataRowView).Row.ItemArray[37]) == "1")
                 {
@@ -722,7 +721,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //BZ
-            for (byte BZf = 0; BZf < dataGridSubprogramData.Items.Count; BZf++)
+            for (int BZf = 0; BZf < dataGridSubprogramData.Items.Count; BZf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[BZf] as DataRowView).Row.ItemArray[37]) == "0")
                 {
@@ -732,7 +731,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //BOOT
-            for (byte BOOTf = 0; BOOTf < dataGridSubprogramData.Items.Count; BOOTf++)
+            for (int BOOTf = 0; BOOTf < dataGridSubprogramData.Items.Count; BOOTf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[BOOTf] as DataRowView).Row.ItemArray[38]) == "1")
                 {
@@ -741,7 +740,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //BOOT
-            for (byte BOOTf = 0; BOOTf < dataGridSubprogramData.Items.Count; BOOTf++)
+            for (int BOOTf = 0; BOOTf < dataGridSubprogramData.Items.Count; BOOTf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[BOOTf] as DataRowView).Row.ItemArray[38]) == "0")
                 {
@@ -751,7 +750,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //ERROR
-            for (byte ERRORf = 0; ERRORf < dataGridSubprogramData.Items.Count; ERRORf++)
+            for (int ERRORf = 0; ERRORf < dataGridSubprogramData.Items.Count; ERRORf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[ERRORf] as DataRowView).Row.ItemArray[39]) == "1")
                 {
@@ -760,7 +759,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //ERROR
-            for (byte ERRORf = 0; ERRORf < dataGridSubprogramData.Items.Count; ERRORf++)
+            for (int ERRORf = 0; ERRORf < dataGridSubprogramData.Items.Count; ERRORf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[ERRORf] as DataRowView).Row.ItemArray[39]) == "0")
                 {
@@ -770,7 +769,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //INI
-            for (byte INIf = 0; INIf < dataGridSubprogramData.Items.Count; INIf++)
+            for (int INIf = 0; INIf < dataGridSubprogramData.Items.Count; INIf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[INIf] as DataRowView).Row.ItemArray[40]) == "1")
                 {
@@ -779,7 +778,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //INI
-            for (byte INIf = 0; INIf < dataGridSubprogramData.Items.Count; INIf++)
+            for (int INIf = 0; INIf < dataGridSubprogramData.Items.Count; INIf++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[INIf] as DataRowView).Row.ItemArray[40]) == "0")
                 {
@@ -789,7 +788,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //AI1
-            for (byte AI1f = 0; AI1f < dataGridSubprogramData.Items.Count; AI1f++)
+            for (int AI1f = 0; AI1f < dataGridSubprogramData.Items.Count; AI1f++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[AI1f] as DataRowView).Row.ItemArray[41]) == "1")
                 {
@@ -798,7 +797,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //AI1
-            for (byte AI1f = 0; AI1f < dataGridSubprogramData.Items.Count; AI1f++)
+            for (int AI1f = 0; AI1f < dataGridSubprogramData.Items.Count; AI1f++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[AI1f] as DataRowView).Row.ItemArray[41]) == "0")
                 {
@@ -808,7 +807,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //AO1
-            for (byte AO1f = 0; AO1f < dataGridSubprogramData.Items.Count; AO1f++)
+            for (int AO1f = 0; AO1f < dataGridSubprogramData.Items.Count; AO1f++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[AO1f] as DataRowView).Row.ItemArray[42]) == "1")
                 {
@@ -817,7 +816,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //AO1
-            for (byte AO1f = 0; AO1f < dataGridSubprogramData.Items.Count; AO1f++)
+            for (int AO1f = 0; AO1f < dataGridSubprogramData.Items.Count; AO1f++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[AO1f] as DataRowView).Row.ItemArray[42]) == "0")
                 {
@@ -827,7 +826,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //O1
-            for (byte O1f = 0; O1f < dataGridSubprogramData.Items.Count; O1f++)
+            for (int O1f = 0; O1f < dataGridSubprogramData.Items.Count; O1f++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[O1f] as DataRowView).Row.ItemArray[43]) == "1")
                 {
@@ -836,7 +835,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //O1
-            for (byte O1f = 0; O1f < dataGridSubprogramData.Items.Count; O1f++)
+            for (int O1f = 0; O1f < dataGridSubprogramData.Items.Count; O1f++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[O1f] as DataRowView).Row.ItemArray[43]) == "0")
                 {
@@ -846,7 +845,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //I1
-            for (byte I1f = 0; I1f < dataGridSubprogramData.Items.Count; I1f++)
+            for (int I1f = 0; I1f < dataGridSubprogramData.Items.Count; I1f++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[I1f] as DataRowView).Row.ItemArray[44]) == "1")
                 {
@@ -855,7 +854,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //I1
-            for (byte I1f = 0; I1f < dataGridSubprogramData.Items.Count; I1f++)
+            for (int I1f = 0; I1f < dataGridSubprogramData.Items.Count; I1f++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[I1f] as DataRowView).Row.ItemArray[44]) == "0")
                 {
@@ -865,7 +864,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //AI2
-            for (byte AI2f = 0; AI2f < dataGridSubprogramData.Items.Count; AI2f++)
+            for (int AI2f = 0; AI2f < dataGridSubprogramData.Items.Count; AI2f++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[AI2f] as DataRowView).Row.ItemArray[45]) == "1")
                 {
@@ -874,7 +873,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //AI2
-            for (byte AI2f = 0; AI2f < dataGridSubprogramData.Items.Count; AI2f++)
+            for (int AI2f = 0; AI2f < dataGridSubprogramData.Items.Count; AI2f++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[AI2f] as DataRowView).Row.ItemArray[45]) == "0")
                 {
@@ -884,7 +883,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //AO2
-            for (byte AO2f = 0; AO2f < dataGridSubprogramData.Items.Count; AO2f++)
+            for (int AO2f = 0; AO2f < dataGridSubprogramData.Items.Count; AO2f++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[AO2f] as DataRowView).Row.ItemArray[46]) == "1")
                 {
@@ -893,7 +892,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //AO2
-            for (byte AO2f = 0; AO2f < dataGridSubprogramData.Items.Count; AO2f++)
+            for (int AO2f = 0; AO2f < dataGridSubprogramData.Items.Count; AO2f++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[AO2f] as DataRowView).Row.ItemArray[46]) == "0")
                 {
@@ -904,7 +903,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
 
 
             //O2
-            for (byte O2f = 0; O2f < dataGridSubprogramData.Items.Count; O2f++)
+            for (int O2f = 0; O2f < dataGridSubprogramData.Items.Count; O2f++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[O2f] as DataRowView).Row.ItemArray[47]) == "1")
                 {
@@ -913,7 +912,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //O2
-            for (byte O2f = 0; O2f < dataGridSubprogramData.Items.Count; O2f++)
+            for (int O2f = 0; O2f < dataGridSubprogramData.Items.Count; O2f++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[O2f] as DataRowView).Row.ItemArray[47]) == "0")
                 {
@@ -923,7 +922,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //I2
-            for (byte I2f = 0; I2f < dataGridSubprogramData.Items.Count; I2f++)
+            for (int I2f = 0; I2f < dataGridSubprogramData.Items.Count; I2f++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[I2f] as DataRowView).Row.ItemArray[48]) == "1")
                 {
@@ -932,7 +931,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //I2
-            for (byte I2f = 0; I2f < dataGridSubprogramData.Items.Count; I2f++)
+            for (int I2f = 0; I2f < dataGridSubprogramData.Items.Count; I2f++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[I2f] as DataRowView).Row.ItemArray[48]) == "0")
                 {
@@ -942,7 +941,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //AI3
-            for (byte AI3f = 0; AI3f < dataGridSubprogramData.Items.Count; AI3f++)
+            for (int AI3f = 0; AI3f < dataGridSubprogramData.Items.Count; AI3f++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[AI3f] as DataRowView).Row.ItemArray[49]) == "1")
                 {
@@ -951,7 +950,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //AI3
-            for (byte AI3f = 0; AI3f < dataGridSubprogramData.Items.Count; AI3f++)
+            for (int AI3f = 0; AI3f < dataGridSubprogramData.Items.Count; AI3f++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[AI3f] as DataRowView).Row.ItemArray[49]) == "0")
                 {
@@ -961,7 +960,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //AO3
-            for (byte AO3f = 0; AO3f < dataGridSubprogramData.Items.Count; AO3f++)
+            for (int AO3f = 0; AO3f < dataGridSubprogramData.Items.Count; AO3f++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[AO3f] as DataRowView).Row.ItemArray[50]) == "1")
                 {
@@ -970,7 +969,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //AO3
-            for (byte AO3f = 0; AO3f < dataGridSubprogramData.Items.Count; AO3f++)
+            for (int AO3f = 0; AO3f < dataGridSubprogramData.Items.Count; AO3f++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[AO3f] as DataRowView).Row.ItemArray[50]) == "0")
                 {
@@ -980,7 +979,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //O3
-            for (byte O3f = 0; O3f < dataGridSubprogramData.Items.Count; O3f++)
+            for (int O3f = 0; O3f < dataGridSubprogramData.Items.Count; O3f++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[O3f] as DataRowView).Row.ItemArray[51]) == "1")
                 {
@@ -989,7 +988,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //O3
-            for (byte O3f = 0; O3f < dataGridSubprogramData.Items.Count; O3f++)
+            for (int O3f = 0; O3f < dataGridSubprogramData.Items.Count; O3f++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[O3f] as DataRowView).Row.ItemArray[51]) == "0")
                 {
@@ -999,7 +998,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //I3
-            for (byte I3f = 0; I3f < dataGridSubprogramData.Items.Count; I3f++)
+            for (int I3f = 0; I3f < dataGridSubprogramData.Items.Count; I3f++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[I3f] as DataRowView).Row.ItemArray[52]) == "1")
                 {
@@ -1008,7 +1007,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //I3
-            for (byte I3f = 0; I3f < dataGridSubprogramData.Items.Count; I3f++)
+            for (int I3f = 0; I3f < dataGridSubprogramData.Items.Count; I3f++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[I3f] as DataRowView).Row.ItemArray[52]) == "0")
                 {
@@ -1018,7 +1017,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //AI4
-            for (byte AI4f = 0; AI4f < dataGridSubprogramData.Items.Count; AI4f++)
+            for (int AI4f = 0; AI4f < dataGridSubprogramData.Items.Count; AI4f++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[AI4f] as DataRowView).Row.ItemArray[53]) == "1")
                 {
@@ -1027,7 +1026,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //AI4
-            for (byte AI4f = 0; AI4f < dataGridSubprogramData.Items.Count; AI4f++)
+            for (int AI4f = 0; AI4f < dataGridSubprogramData.Items.Count; AI4f++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[AI4f] as DataRowView).Row.ItemArray[53]) == "0")
                 {
@@ -1037,7 +1036,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //AO4
-            for (byte AO4f = 0; AO4f < dataGridSubprogramData.Items.Count; AO4f++)
+            for (int AO4f = 0; AO4f < dataGridSubprogramData.Items.Count; AO4f++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[AO4f] as DataRowView).Row.ItemArray[54]) == "1")
                 {
@@ -1046,7 +1045,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //AO4
-            for (byte AO4f = 0; AO4f < dataGridSubprogramData.Items.Count; AO4f++)
+            for (int AO4f = 0; AO4f < dataGridSubprogramData.Items.Count; AO4f++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[AO4f] as DataRowView).Row.ItemArray[54]) == "0")
                 {
@@ -1056,7 +1055,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //O4
-            for (byte O4f = 0; O4f < dataGridSubprogramData.Items.Count; O4f++)
+            for (int O4f = 0; O4f < dataGridSubprogramData.Items.Count; O4f++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[O4f] as DataRowView).Row.ItemArray[55]) == "1")
                 {
@@ -1065,7 +1064,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //O4
-            for (byte O4f = 0; O4f < dataGridSubprogramData.Items.Count; O4f++)
+            for (int O4f = 0; O4f < dataGridSubprogramData.Items.Count; O4f++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[O4f] as DataRowView).Row.ItemArray[55]) == "0")
                 {
@@ -1075,7 +1074,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //I4
-            for (byte I4f = 0; I4f < dataGridSubprogramData.Items.Count; I4f++)
+            for (int I4f = 0; I4f < dataGridSubprogramData.Items.Count; I4f++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[I4f] as DataRowView).Row.ItemArray[56]) == "1")
                 {
@@ -1084,7 +1083,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //I4
-            for (byte I4f = 0; I4f < dataGridSubprogramData.Items.Count; I4f++)
+            for (int I4f = 0; I4f < dataGridSubprogramData.Items.Count; I4f++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[I4f] as DataRowView).Row.ItemArray[56]) == "0")
                 {
@@ -1094,7 +1093,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //AI5
-            for (byte AI5f = 0; AI5f < dataGridSubprogramData.Items.Count; AI5f++)
+            for (int AI5f = 0; AI5f < dataGridSubprogramData.Items.Count; AI5f++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[AI5f] as DataRowView).Row.ItemArray[57]) == "1")
                 {
@@ -1103,7 +1102,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //AI5
-            for (byte AI5f = 0; AI5f < dataGridSubprogramData.Items.Count; AI5f++)
+            for (int AI5f = 0; AI5f < dataGridSubprogramData.Items.Count; AI5f++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[AI5f] as DataRowView).Row.ItemArray[57]) == "0")
                 {
@@ -1113,7 +1112,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //AO5
-            for (byte AO5f = 0; AO5f < dataGridSubprogramData.Items.Count; AO5f++)
+            for (int AO5f = 0; AO5f < dataGridSubprogramData.Items.Count; AO5f++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[AO5f] as DataRowView).Row.ItemArray[58]) == "1")
                 {
@@ -1122,7 +1121,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //AO5
-            for (byte AO5f = 0; AO5f < dataGridSubprogramData.Items.Count; AO5f++)
+            for (int AO5f = 0; AO5f < dataGridSubprogramData.Items.Count; AO5f++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[AO5f] as DataRowView).Row.ItemArray[58]) == "0")
                 {
@@ -1132,7 +1131,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //O5
-            for (byte O51f = 0; O51f < dataGridSubprogramData.Items.Count; O51f++)
+            for (int O51f = 0; O51f < dataGridSubprogramData.Items.Count; O51f++)
             {
                 // The counter here is named O51f, while the "0" pass below uses O5f. Both passes
                 // still test and write column 59.
@@ -1143,7 +1142,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //O5
-            for (byte O5f = 0; O5f < dataGridSubprogramData.Items.Count; O5f++)
+            for (int O5f = 0; O5f < dataGridSubprogramData.Items.Count; O5f++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[O5f] as DataRowView).Row.ItemArray[59]) == "0")
                 {
@@ -1153,7 +1152,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //I5
-            for (byte I5f = 0; I5f < dataGridSubprogramData.Items.Count; I5f++)
+            for (int I5f = 0; I5f < dataGridSubprogramData.Items.Count; I5f++)
             {
                 // Column 60 is the last one converted, and any later column in the table is left
                 // as stored. Another column needs both a "1" pass and a "0" pass. Its index must
@@ -1165,7 +1164,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
             //I5
-            for (byte I5f = 0; I5f < dataGridSubprogramData.Items.Count; I5f++)
+            for (int I5f = 0; I5f < dataGridSubprogramData.Items.Count; I5f++)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[I5f] as DataRowView).Row.ItemArray[60]) == "0")
                 {

@@ -1,7 +1,10 @@
 using System;
+using System.Text;
 using System.Windows;
 using System.Windows.Controls;
+using System.Data;
 using System.Data.SQLite;
+using Microsoft.Win32;
 using static NordaTo.Quadaren.MasterSwitch.Databases.StoredProcedures;
 using NordaTo.Quadaren.MasterSwitch.File;
 using NordaTo.Quadaren.MasterSwitch.Dialogs;
@@ -190,6 +193,108 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram {
             if (topEvents)
                 buttonInsert.IsEnabled = false;
             buttonRemove.IsEnabled = true;
+        }
+
+        private void buttonInsert_Click(object sender, RoutedEventArgs e) {
+            // An order needs its action, hour and minute; without them nothing is inserted. The
+            // seconds are the pulse time, so any other order stores "00".
+            if ((on == "0" && off == "0" && pulse == "0") || comboBoxHour.Text == string.Empty || comboBoxMinute.Text == string.Empty)
+                return;
+            string second = (pulse == "1" && comboBoxSecond.Text != string.Empty) ? comboBoxSecond.Text : "00";
+            string message;
+            // The numerical message fills the last five characters of the record, a number from 0
+            // to 65535 that UCSendProgramming splits into two bytes. Any other text is refused.
+            try {
+                message = Convert.ToUInt16(textBoxNumericalMessage.Text).ToString("00000");
+            } catch {
+                return;
+            }
+            using (connectionSQLiteSubprogramsData = new SQLiteConnection(System.Configuration.ConfigurationManager.ConnectionStrings["connectionStringSubprogramsData"].ConnectionString)) {
+                connectionSQLiteSubprogramsData.Open();
+                // Only one order per hour and minute.
+                if (Convert.ToUInt16(SubprogramsData.CheckCoincidence(comboBoxHour.Text, comboBoxMinute.Text, connectionSQLiteSubprogramsData).ExecuteScalar()) > 0)
+                    return;
+                // domo, round, preset, temp, tempa and tempb are not used by the GM-320-T; they
+                // get the neutral values that keep the record 86 characters long.
+                SubprogramsData.InserOrder(on, off, pulse, comboBoxHour.Text, comboBoxMinute.Text, second,
+                    monday, tuesday, wednesday, thursday, friday, saturday, sunday,
+                    v1, v2, v3, v4, v5, v6, v7, v8, v9, v10, v11, v12, v13, v14, v15, v16,
+                    "00", "000", "000", "0", "+000", "+000",
+                    z1, z2, z3, z4, z5, z6, z7, z8, z9, z10, z11, z12, z13, z14, z15, z16,
+                    m1, m2, m3, m4, m5, m6, m7, m8, m9, m10, m11, m12, m13, m14, m15, m16,
+                    message, connectionSQLiteSubprogramsData).ExecuteNonQuery();
+            }
+            // Refreshes the grid and checks the 1440-order limit.
+            UpdateDataGridSubprogramData();
+        }
+
+        private void buttonRemove_Click(object sender, RoutedEventArgs e) {
+            if (dataGridSubprogramData.SelectedIndex == -1)
+                return;
+            // The grid shows "■" and "×" where the database holds "1" and "0", so the stored
+            // values are put back before the selected order is matched.
+            ReverseIcons();
+            string[] order = new string[62];
+            for (int i = 0; i < order.Length; i++)
+                order[i] = Convert.ToString((dataGridSubprogramData.Items[dataGridSubprogramData.SelectedIndex] as DataRowView).Row.ItemArray[i]);
+            using (connectionSQLiteSubprogramsData = new SQLiteConnection(System.Configuration.ConfigurationManager.ConnectionStrings["connectionStringSubprogramsData"].ConnectionString)) {
+                connectionSQLiteSubprogramsData.Open();
+                SubprogramsData.RemoveOrderFromGM_320T(order[0], order[1], order[2], order[3], order[4], order[5], order[6], order[7], order[8], order[9], order[10], order[11], order[12],
+                    order[13], order[14], order[15], order[16], order[17], order[18], order[19], order[20], order[21], order[22], order[23], order[24], order[25], order[26], order[27], order[28],
+                    order[29], order[30], order[31], order[32], order[33], order[34], order[35], order[36], order[37], order[38], order[39], order[40], order[41], order[42], order[43], order[44],
+                    order[45], order[46], order[47], order[48], order[49], order[50], order[51], order[52], order[53], order[54], order[55], order[56], order[57], order[58], order[59], order[60],
+                    order[61], connectionSQLiteSubprogramsData).ExecuteNonQuery();
+            }
+            ResetControls();
+            buttonNewEvent.Visibility = Visibility.Hidden;
+            buttonRemove.IsEnabled = false;
+            UpdateDataGridSubprogramData();
+        }
+
+        private void buttonNewEvent_Click(object sender, RoutedEventArgs e) {
+            // Clears the order shown from the grid so that a new one can be entered.
+            ResetControls();
+            buttonNewEvent.Visibility = Visibility.Hidden;
+        }
+
+        private void buttonSave_Click(object sender, RoutedEventArgs e) {
+            // Each stored order becomes one 86-character record: its 68 columns in the order
+            // InserOrder writes them, joined without separators. RecoverFileData and
+            // UCSendProgramming read the records back at those offsets.
+            StringBuilder stringToWrite = new StringBuilder();
+            using (connectionSQLiteSubprogramsData = new SQLiteConnection(System.Configuration.ConfigurationManager.ConnectionStrings["connectionStringSubprogramsData"].ConnectionString)) {
+                connectionSQLiteSubprogramsData.Open();
+                using (SQLiteDataReader reader = SubprogramsData.GetOrders(connectionSQLiteSubprogramsData).ExecuteReader())
+                    while (reader.Read())
+                        for (int i = 0; i < reader.FieldCount; i++)
+                            stringToWrite.Append(reader.GetString(i));
+            }
+            SaveFileDialog saveFileDialog = new SaveFileDialog() {
+                InitialDirectory = "C:\\MasterSwitch",
+                DefaultExt = ".mss",
+                Filter = (string)FindResource("MasterSwitch_fileDialog1")
+            };
+            saveFileDialog.ShowDialog();
+            // Cancelling the dialog leaves FileName empty, so nothing is written.
+            if (saveFileDialog.FileName == string.Empty)
+                return;
+            fileOperations.WriteSubprogramFile(saveFileDialog.FileName, stringToWrite.ToString());
+            // Export names its PDF after the file last saved or opened.
+            SubprogramFilePath = saveFileDialog.FileName;
+        }
+
+        private void buttonExport_Click(object sender, RoutedEventArgs e) {
+            // If no file has been saved or opened yet, export goes to a fixed default path.
+            if (SubprogramFilePath != null)
+                fileOperations.FileSavedPath = SubprogramFilePath;
+            else
+                fileOperations.FileSavedPath = "C:\\MasterSwitch\\sin nombre.mss";
+            try {
+                fileOperations.ExportSubprogram();
+            } catch (Exception exception) {
+                dialogsWindow = new DialogsWindow("error", exception.Message);
+                dialogsWindow.ShowDialog();
+            }
         }
 
         #endregion

@@ -874,6 +874,213 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             else
             { z9 = "0"; }
         }
+
+        private void checkBoxZone10_Checked(object sender, RoutedEventArgs e)
+        { z10 = "1"; }
+
+        private void checkBoxZone10_Unchecked(object sender, RoutedEventArgs e)
+        {
+            if (checkBoxAllZones.IsChecked == true)
+            {
+                checkBoxAllZones.IsChecked = false;
+                checkBoxZone10.IsChecked = true;
+            }
+
+            else
+            { z10 = "0"; }
+        }
+
+        private void checkBoxZone11_Checked(object sender, RoutedEventArgs e)
+        { z11 = "1"; }
+
+        private void checkBoxZone11_Unchecked(object sender, RoutedEventArgs e)
+        {
+            if (checkBoxAllZones.IsChecked == true)
+            {
+                checkBoxAllZones.IsChecked = false;
+                checkBoxZone11.IsChecked = true;
+            }
+
+            else
+            { z11 = "0"; }
+        }
+
+        private void checkBoxZone12_Checked(object sender, RoutedEventArgs e)
+        { z12 = "1"; }
+
+        private void checkBoxZone12_Unchecked(object sender, RoutedEventArgs e)
+        {
+            if (checkBoxAllZones.IsChecked == true)
+            {
+                checkBoxAllZones.IsChecked = false;
+                checkBoxZone12.IsChecked = true;
+            }
+
+            else
+            { z12 = "0"; }
+        }
+
+        private void checkBoxZone13_Checked(object sender, RoutedEventArgs e)
+        { z13 = "1"; }
+
+        private void checkBoxZone13_Unchecked(object sender, RoutedEventArgs e)
+        {
+            if (checkBoxAllZones.IsChecked == true)
+            {
+                checkBoxAllZones.IsChecked = false;
+                checkBoxZone13.IsChecked = true;
+            }
+
+            else
+            { z13 = "0"; }
+        }
+
+        private void checkBoxZone14_Checked(object sender, RoutedEventArgs e)
+        { z14 = "1"; }
+
+        private void checkBoxZone14_Unchecked(object sender, RoutedEventArgs e)
+        {
+            if (checkBoxAllZones.IsChecked == true)
+            {
+                checkBoxAllZones.IsChecked = false;
+                checkBoxZone14.IsChecked = true;
+            }
+
+            else
+            { z14 = "0"; }
+        }
+
+        private void checkBoxZone15_Checked(object sender, RoutedEventArgs e)
+        { z15 = "1"; }
+
+        private void checkBoxZone15_Unchecked(object sender, RoutedEventArgs e)
+        {
+            if (checkBoxAllZones.IsChecked == true)
+            {
+                checkBoxAllZones.IsChecked = false;
+                checkBoxZone15.IsChecked = true;
+            }
+
+            else
+            { z15 = "0"; }
+        }
+
+        private void checkBoxZone16_Checked(object sender, RoutedEventArgs e)
+        { z16 = "1"; }
+
+        private void checkBoxZone16_Unchecked(object sender, RoutedEventArgs e)
+        {
+            if (checkBoxAllZones.IsChecked == true)
+            {
+                checkBoxAllZones.IsChecked = false;
+                checkBoxZone16.IsChecked = true;
+            }
+
+            else
+            { z16 = "0"; }
+        }
+
+        /// <summary>
+        /// As with the channels, only the boxes are set; each box's Checked handler sets its z flag
+        /// to "1".
+        /// </summary>
+        private void checkBoxAllZones_Checked(object sender, RoutedEventArgs e)
+        {
+            checkBoxZone1.IsChecked = true;
+            checkBoxZone2.IsChecked = true;
+            checkBoxZone3.IsChecked = true;
+            checkBoxZone4.IsChecked = true;
+            checkBoxZone5.IsChecked = true;
+            checkBoxZone6.IsChecked = true;
+            checkBoxZone7.IsChecked = true;
+            checkBoxZone8.IsChecked = true;
+            checkBoxZone9.IsChecked = true;
+            checkBoxZone10.IsChecked = true;
+            checkBoxZone11.IsChecked = true;
+            checkBoxZone12.IsChecked = true;
+            checkBoxZone13.IsChecked = true;
+            checkBoxZone14.IsChecked = true;
+            checkBoxZone15.IsChecked = true;
+            checkBoxZone16.IsChecked = true;
+        }
+
+        /// <summary>
+        /// checkBoxAllZones is already false when each box's Unchecked handler runs, so every z
+        /// flag is set to "0".
+        /// </summary>
+        private void checkBoxAllZones_Unchecked(object sender, RoutedEventArgs e)
+        {
+            checkBoxZone1.IsChecked = false;
+            checkBoxZone2.IsChecked = false;
+            checkBoxZone3.IsChecked = false;
+            checkBoxZone4.IsChecked = false;
+            checkBoxZone5.IsChecked = false;
+            checkBoxZone6.IsChecked = false;
+            checkBoxZone7.IsChecked = false;
+            checkBoxZone8.IsChecked = false;
+            checkBoxZone9.IsChecked = false;
+            checkBoxZone10.IsChecked = false;
+            checkBoxZone11.IsChecked = false;
+            checkBoxZone12.IsChecked = false;
+            checkBoxZone13.IsChecked = false;
+            checkBoxZone14.IsChecked = false;
+            checkBoxZone15.IsChecked = false;
+            checkBoxZone16.IsChecked = false;
+        }
+        #endregion
+
+        #region [CheckBox Days].
+
+        private void checkBoxMonday_Checked(object sender, RoutedEventArgs e)
+        { monday = "1"; }
+
+        private void checkBoxMonday_Unchecked(object sender, RoutedEventArgs e)
+        { monday = "0"; }
+
+        private void checkBoxTuesday_Checked(object sender, RoutedEventArgs e)
+        { tuesday = "1"; }
+
+        private void checkBoxTuesday_Unchecked(object sender, RoutedEventArgs e)
+        { tuesday = "0"; }
+
+        private void checkBoxWednesday_Checked(object sender, RoutedEventArgs e)
+        { wednesday = "1"; }
+
+        private void checkBoxWednesday_Unchecked(object sender, RoutedEventArgs e)
+        { wednesday = "0"; }
+
+        private void checkBoxThursday_Checked(object sender, RoutedEventArgs e)
+        { thursday = "1"; }
+
+        private void checkBoxThursday_Unchecked(object sender, RoutedEventArgs e)
+        { thursday = "0"; }
+
+        private void checkBoxFriday_Checked(object sender, RoutedEventArgs e)
+        { friday = "1"; }
+
+        private void checkBoxFriday_Unchecked(object sender, RoutedEventArgs e)
+        { friday = "0"; }
+
+        private void checkBoxSaturday_Checked(object sender, RoutedEventArgs e)
+        { saturday = "1"; }
+
+        private void checkBoxSaturday_Unchecked(object sender, RoutedEventArgs e)
+        { saturday = "0"; }
+
+        private void checkBoxSunday_Checked(object sender, RoutedEventArgs e)
+        { sunday = "1"; }
+
+        private void checkBoxSunday_Unchecked(object sender, RoutedEventArgs e)
+        { sunday = "0"; }
+        #endregion
+
+        #region [CheckBox Priority Message].
+
+        private void checkBoxPriorityMessage_Checked(object sender, RoutedEventArgs e)
+        { priorityMessage = "1"; }
+
+        private void checkBoxPriorityMessage_Unchecked(object sender, RoutedEventArgs e)
+        { priorityMessage = "0"; }
         #endregion
     }
 }

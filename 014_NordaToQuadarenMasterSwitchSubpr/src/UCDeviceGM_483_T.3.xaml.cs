@@ -244,6 +244,12 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
         /// </summary>
         private void ResetControls()
         {
+            // The "all" boxes are cleared first: while one of them is ticked, clearing a box of its
+            // group ticks that box again.
+            checkBoxAllVias.IsChecked = false;
+            checkBoxAllZones.IsChecked = false;
+            checkBoxAllMessages.IsChecked = false;
+
             radioButtonOn.IsChecked = false;
             radioButtonOff.IsChecked = false;
             radioButtonPulse.IsChecked = false;

@@ -21,7 +21,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             // currently holds. A row kept out of the view by a filter is not in Items and keeps
             // its codes. With no rows, every loop body is skipped and the method returns without
             // changing anything.
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 // Convert.ToString takes the text form of whatever the cell holds, so an integer 1
                 // matches just as the string "1" does. DBNull and null turn into text that equals
@@ -43,7 +43,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             // Each column gets two full scans: first the "1" pass, then the "0" pass. The order
             // does not affect the result. A cell already set to "■" no longer equals "0", and a
             // "0" cell never equals "1", so each cell is written at most once per column.
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 // Anything other than the exact code "0" is left alone here, including a "■" from
                 // the pass above or a glyph left by an earlier call.
@@ -59,7 +59,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             // The same pair of scans repeats for every converted column. There are 61 such
             // columns, so the method makes 122 scans. On a grid of 40 rows, that is 4,880 row
             // visits, each of which builds a fresh ItemArray.
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 // Columns are addressed by position in the DataTable, not by name and not by the
                 // grid's display order. Adding, removing or reordering columns in the table shifts
@@ -72,7 +72,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[1]) == "0")
                 {
@@ -82,7 +82,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             // Column 2 is the last of the leading run. The next column converted is 6.
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[2]) == "1")
                 {
@@ -91,7 +91,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[2]) == "0")
                 {
@@ -103,7 +103,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             // Columns 3, 4 and 5 get no pass at all, so whatever they hold, even "1" or "0", is
             // shown as stored. From here, every column from 6 through 60 is converted with the
             // same one-character codes.
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 // As with the earlier columns, only the exact text "1" becomes "■". For example, a
                 // row whose columns 6, 7 and 8 hold "1", "1" and "0" reads "■", "■" and "×" once
@@ -115,7 +115,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[6]) == "0")
                 {
@@ -126,7 +126,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
 
             // Each column is finished, both codes, before the next column starts. Stopping partway
             // would leave some columns showing glyphs and others still showing codes.
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[7]) == "1")
                 {
@@ -135,7 +135,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[7]) == "0")
                 {
@@ -144,7 +144,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[8]) == "1")
                 {
@@ -153,7 +153,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[8]) == "0")
                 {
@@ -162,7 +162,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[9]) == "1")
                 {
@@ -171,7 +171,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[9]) == "0")
                 {
@@ -180,7 +180,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[10]) == "1")
                 {
@@ -189,7 +189,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[10]) == "0")
                 {
@@ -198,7 +198,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[11]) == "1")
                 {
@@ -207,7 +207,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[11]) == "0")
                 {
@@ -216,7 +216,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[12]) == "1")
                 {
@@ -225,7 +225,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[12]) == "0")
                 {
@@ -234,7 +234,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[13]) == "1")
                 {
@@ -243,7 +243,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[13]) == "0")
                 {
@@ -252,7 +252,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[14]) == "1")
                 {
@@ -261,7 +261,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[14]) == "0")
                 {
@@ -270,7 +270,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[15]) == "1")
                 {
@@ -279,7 +279,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[15]) == "0")
                 {
@@ -288,7 +288,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[16]) == "1")
                 {
@@ -297,7 +297,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[16]) == "0")
                 {
@@ -306,7 +306,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[17]) == "1")
                 {
@@ -315,7 +315,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[17]) == "0")
                 {
@@ -324,7 +324,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[18]) == "1")
                 {
@@ -333,7 +333,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[18]) == "0")
                 {
@@ -342,7 +342,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[19]) == "1")
                 {
@@ -351,7 +351,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[19]) == "0")
                 {
@@ -360,7 +360,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[20]) == "1")
                 {
@@ -369,7 +369,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[20]) == "0")
                 {
@@ -378,7 +378,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[21]) == "1")
                 {
@@ -387,7 +387,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[21]) == "0")
                 {
@@ -396,7 +396,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[22]) == "1")
                 {
@@ -405,7 +405,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[22]) == "0")
                 {
@@ -414,7 +414,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[23]) == "1")
                 {
@@ -423,7 +423,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[23]) == "0")
                 {
@@ -432,7 +432,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[24]) == "1")
                 {
@@ -441,7 +441,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[24]) == "0")
                 {
@@ -450,7 +450,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[25]) == "1")
                 {
@@ -459,7 +459,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[25]) == "0")
                 {
@@ -468,7 +468,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[26]) == "1")
                 {
@@ -477,7 +477,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[26]) == "0")
                 {
@@ -486,7 +486,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[27]) == "1")
                 {
@@ -495,7 +495,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[27]) == "0")
                 {
@@ -504,7 +504,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[28]) == "1")
                 {
@@ -513,7 +513,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[28]) == "0")
                 {
@@ -522,7 +522,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[29]) == "1")
                 {
@@ -531,7 +531,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[29]) == "0")
                 {
@@ -540,7 +540,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[30]) == "1")
                 {
@@ -549,7 +549,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[30]) == "0")
                 {
@@ -558,7 +558,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[31]) == "1")
                 {
@@ -567,7 +567,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[31]) == "0")
                 {
@@ -576,7 +576,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[32]) == "1")
                 {
@@ -585,7 +585,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[32]) == "0")
                 {
@@ -594,7 +594,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[33]) == "1")
                 {
@@ -603,7 +603,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[33]) == "0")
                 {
@@ -612,7 +612,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[34]) == "1")
                 {
@@ -621,7 +621,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[34]) == "0")
                 {
@@ -630,7 +630,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[35]) == "1")
                 {
@@ -639,7 +639,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[35]) == "0")
                 {
@@ -648,7 +648,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[36]) == "1")
                 {
@@ -657,7 +657,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[36]) == "0")
                 {
@@ -666,7 +666,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[37]) == "1")
                 {
@@ -675,7 +675,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[37]) == "0")
                 {
@@ -684,7 +684,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[38]) == "1")
                 {
@@ -693,7 +693,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[38]) == "0")
                 {
@@ -702,7 +702,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[39]) == "1")
                 {
@@ -711,7 +711,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[39]) == "0")
                 {
@@ -720,7 +720,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[40]) == "1")
                 {
@@ -729,7 +729,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[40]) == "0")
                 {
@@ -738,7 +738,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[41]) == "1")
                 {
@@ -747,7 +747,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[41]) == "0")
                 {
@@ -756,7 +756,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[42]) == "1")
                 {
@@ -765,7 +765,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[42]) == "0")
                 {
@@ -774,7 +774,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[43]) == "1")
                 {
@@ -783,7 +783,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[43]) == "0")
                 {
@@ -792,7 +792,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[44]) == "1")
                 {
@@ -801,7 +801,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[44]) == "0")
                 {
@@ -810,7 +810,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[45]) == "1")
                 {
@@ -819,7 +819,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[45]) == "0")
                 {
@@ -828,7 +828,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[46]) == "1")
                 {
@@ -837,7 +837,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[46]) == "0")
                 {
@@ -846,7 +846,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[47]) == "1")
                 {
@@ -855,7 +855,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[47]) == "0")
                 {
@@ -864,7 +864,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[48]) == "1")
                 {
@@ -873,7 +873,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[48]) == "0")
                 {
@@ -882,7 +882,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[49]) == "1")
                 {
@@ -891,7 +891,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[49]) == "0")
                 {
@@ -900,7 +900,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[50]) == "1")
                 {
@@ -909,7 +909,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[50]) == "0")
                 {
@@ -918,7 +918,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[51]) == "1")
                 {
@@ -927,7 +927,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[51]) == "0")
                 {
@@ -936,7 +936,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[52]) == "1")
                 {
@@ -945,7 +945,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[52]) == "0")
                 {
@@ -954,7 +954,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[53]) == "1")
                 {
@@ -963,7 +963,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[53]) == "0")
                 {
@@ -972,7 +972,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[54]) == "1")
                 {
@@ -981,7 +981,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[54]) == "0")
                 {
@@ -990,7 +990,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[55]) == "1")
                 {
@@ -999,7 +999,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[55]) == "0")
                 {
@@ -1008,7 +1008,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[56]) == "1")
                 {
@@ -1017,7 +1017,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[56]) == "0")
                 {
@@ -1026,7 +1026,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[57]) == "1")
                 {
@@ -1035,7 +1035,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[57]) == "0")
                 {
@@ -1044,7 +1044,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[58]) == "1")
                 {
@@ -1053,7 +1053,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[58]) == "0")
                 {
@@ -1062,7 +1062,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[59]) == "1")
                 {
@@ -1071,7 +1071,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[59]) == "0")
                 {
@@ -1081,7 +1081,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             // Column 60 is the last one in the run of one-character codes that began at column 6.
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[60]) == "1")
                 {
@@ -1090,7 +1090,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[60]) == "0")
                 {
@@ -1103,7 +1103,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             // becomes "×". A plain "1" or "0" in these two columns stays as stored. Likewise, a
             // "001" in any other column is not converted, because those columns compare against
             // the one-character codes.
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 // Leading zeros matter in the exact comparison. "01" and "0001" match neither code
                 // and are left as they are.
@@ -1117,7 +1117,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 // "000" is the only value turned into "×" in this column. The all-zero code gets
                 // the same cross that "0" gets in the one-character columns.
@@ -1128,7 +1128,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 // Column 62 follows the same three-character rule as column 61.
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[62]) == "001")
@@ -1138,7 +1138,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[62]) == "000")
                 {
@@ -1150,7 +1150,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             // Column 63 is skipped, so its value is shown as stored. Column 64 goes back to the
             // one-character codes "1" and "0". It is the highest index read here, so every row's
             // table needs at least 65 columns, or ItemArray[64] and Row[64] throw.
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 if (Convert.ToString((dataGridSubprogramData.Items[(int) index] as DataRowView).Row.ItemArray[64]) == "1")
                 {
@@ -1159,7 +1159,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 }
             }
 
-            for (byte index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
+            for (int index = 0; index < (dataGridSubprogramData.Items.Count); ++index)
             {
                 // This is the last scan in the method. After it, every converted column holds
                 // either a glyph or a value that matched neither code.

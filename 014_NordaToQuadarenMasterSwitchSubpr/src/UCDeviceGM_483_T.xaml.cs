@@ -2,12 +2,14 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
 {
     using System;
     using System.Configuration;
+    using System.Data;
     using System.Data.SQLite;
     using System.Text;
     using System.Windows;
     using System.Windows.Controls;
     using System.Windows.Input;
     using System.Windows.Threading;
+    using Microsoft.Win32;
     using NordaTo.Quadaren.MasterSwitch.Dialogs;
     using NordaTo.Quadaren.MasterSwitch.File;
     using NordaTo.Quadaren.MasterSwitch.Languages;
@@ -171,6 +173,143 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 this.buttonInsert.IsEnabled = false;
 
             this.buttonRemove.IsEnabled = true;
+        }
+
+        private void buttonInsert_Click(object sender, RoutedEventArgs e)
+        {
+            // An order needs its action, hour and minute; without them nothing is inserted. The
+            // seconds are the pulse time, so any other order stores "00".
+            if ((this.on == "0" && this.off == "0" && this.pulse == "0") || this.comboBoxHour.Text == string.Empty || this.comboBoxMinute.Text == string.Empty)
+                return;
+
+            string second = (this.pulse == "1" && this.comboBoxSecond.Text != string.Empty) ? this.comboBoxSecond.Text : "00";
+            string message;
+
+            // The numerical message fills the last five characters of the record, a number from 0
+            // to 65535 that UCSendProgramming splits into two bytes. Any other text is refused.
+            try
+            {
+                message = Convert.ToUInt16(this.textBoxNumericalMessage.Text).ToString("00000");
+            }
+            catch
+            {
+                return;
+            }
+
+            using (this.connectionSQLiteSubprogramsData = new SQLiteConnection(ConfigurationManager.ConnectionStrings["connectionStringSubprogramsData"].ConnectionString))
+            {
+                this.connectionSQLiteSubprogramsData.Open();
+
+                // Only one order per hour and minute.
+                if (Convert.ToUInt16(SubprogramsData.CheckCoincidence(this.comboBoxHour.Text, this.comboBoxMinute.Text, this.connectionSQLiteSubprogramsData).ExecuteScalar()) > 0)
+                    return;
+
+                // The extra zones 49 and 50 go in round and preset, the priority message in temp.
+                // domo, tempa and tempb are not used by this model; they get the neutral values
+                // that keep the record 86 characters long.
+                SubprogramsData.InserOrder(this.on, this.off, this.pulse, this.comboBoxHour.Text, this.comboBoxMinute.Text, second,
+                    this.monday, this.tuesday, this.wednesday, this.thursday, this.friday, this.saturday, this.sunday,
+                    this.v1, this.v2, this.v3, this.v4, this.v5, this.v6, this.v7, this.v8, this.v9, this.v10, this.v11, this.v12, this.v13, this.v14, this.v15, this.v16,
+                    "00", this.extraZone49, this.extraZone50, this.priorityMessage, "+000", "+000",
+                    this.z1, this.z2, this.z3, this.z4, this.z5, this.z6, this.z7, this.z8, this.z9, this.z10, this.z11, this.z12, this.z13, this.z14, this.z15, this.z16,
+                    this.m1, this.m2, this.m3, this.m4, this.m5, this.m6, this.m7, this.m8, this.m9, this.m10, this.m11, this.m12, this.m13, this.m14, this.m15, this.m16,
+                    message, this.connectionSQLiteSubprogramsData).ExecuteNonQuery();
+            }
+
+            // Refreshes the grid and checks the 1440-order limit.
+            this.UpdateDataGridSubprogramData();
+        }
+
+        private void buttonRemove_Click(object sender, RoutedEventArgs e)
+        {
+            if (this.dataGridSubprogramData.SelectedIndex == -1)
+                return;
+
+            // The grid shows "■" and "×" where the database holds the flags, so the stored values
+            // are put back before the selected order is matched. The extra zones (columns 61 and
+            // 62) are stored with three characters.
+            string[] order = new string[65];
+            for (int i = 0; i < order.Length; i++)
+            {
+                order[i] = Convert.ToString((this.dataGridSubprogramData.Items[this.dataGridSubprogramData.SelectedIndex] as DataRowView).Row.ItemArray[i]);
+                if (order[i] == "■")
+                    order[i] = (i == 61 || i == 62) ? "001" : "1";
+                else if (order[i] == "×")
+                    order[i] = (i == 61 || i == 62) ? "000" : "0";
+            }
+
+            using (this.connectionSQLiteSubprogramsData = new SQLiteConnection(ConfigurationManager.ConnectionStrings["connectionStringSubprogramsData"].ConnectionString))
+            {
+                this.connectionSQLiteSubprogramsData.Open();
+                SubprogramsData.RemoveOrderFromGM_483T(order[0], order[1], order[2], order[3], order[4], order[5], order[6], order[7], order[8], order[9], order[10], order[11], order[12],
+                    order[13], order[14], order[15], order[16], order[17], order[18], order[19], order[20], order[21], order[22], order[23], order[24], order[25], order[26], order[27], order[28],
+                    order[29], order[30], order[31], order[32], order[33], order[34], order[35], order[36], order[37], order[38], order[39], order[40], order[41], order[42], order[43], order[44],
+                    order[45], order[46], order[47], order[48], order[49], order[50], order[51], order[52], order[53], order[54], order[55], order[56], order[57], order[58], order[59], order[60],
+                    order[61], order[62], order[63], order[64], this.connectionSQLiteSubprogramsData).ExecuteNonQuery();
+            }
+
+            this.ResetControls();
+            this.buttonNewEvent.Visibility = Visibility.Hidden;
+            this.buttonRemove.IsEnabled = false;
+            this.UpdateDataGridSubprogramData();
+        }
+
+        private void buttonNewEvent_Click(object sender, RoutedEventArgs e)
+        {
+            // Clears the order shown from the grid so that a new one can be entered.
+            this.ResetControls();
+            this.buttonNewEvent.Visibility = Visibility.Hidden;
+        }
+
+        private void buttonSave_Click(object sender, RoutedEventArgs e)
+        {
+            // Each stored order becomes one 86-character record: its 68 columns in the order
+            // InserOrder writes them, joined without separators. RecoverFileData and
+            // UCSendProgramming read the records back at those offsets.
+            StringBuilder stringToWrite = new StringBuilder();
+            using (this.connectionSQLiteSubprogramsData = new SQLiteConnection(ConfigurationManager.ConnectionStrings["connectionStringSubprogramsData"].ConnectionString))
+            {
+                this.connectionSQLiteSubprogramsData.Open();
+                using (SQLiteDataReader sqLiteDataReader = SubprogramsData.GetOrders(this.connectionSQLiteSubprogramsData).ExecuteReader())
+                    while (sqLiteDataReader.Read())
+                        for (int i = 0; i < sqLiteDataReader.FieldCount; i++)
+                            stringToWrite.Append(sqLiteDataReader.GetString(i));
+            }
+
+            SaveFileDialog saveFileDialog = new SaveFileDialog()
+            {
+                InitialDirectory = "C:\\MasterSwitch",
+                DefaultExt = ".mss",
+                Filter = Convert.ToString(this.FindResource("MasterSwitch_fileDialog1"))
+            };
+            saveFileDialog.ShowDialog();
+
+            // Cancelling the dialog leaves FileName empty, so nothing is written.
+            if (saveFileDialog.FileName == string.Empty)
+                return;
+
+            this.fileOperations.WriteSubprogramFile(saveFileDialog.FileName, stringToWrite.ToString());
+            // Export names its PDF after the file last saved or opened.
+            this.SubprogramFilePath = saveFileDialog.FileName;
+        }
+
+        private void buttonExport_Click(object sender, RoutedEventArgs e)
+        {
+            // If no file has been saved or opened yet, export goes to a fixed default path.
+            if (this.SubprogramFilePath != null)
+                this.fileOperations.FileSavedPath = this.SubprogramFilePath;
+            else
+                this.fileOperations.FileSavedPath = "C:\\MasterSwitch\\sin nombre.mss";
+
+            try
+            {
+                this.fileOperations.ExportSubprogram();
+            }
+            catch (Exception exception)
+            {
+                this.dialogsWindow = new DialogsWindow("error", exception.Message);
+                this.dialogsWindow.ShowDialog();
+            }
         }
 
         #endregion

@@ -702,7 +702,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             z2 = "1";
         }
         /// <summary>
-        /// Zones 2 to 12 repeat the zone 1 pattern, each with its own box and field.
+        /// Zones 2 to 16 repeat the zone 1 pattern, each with its own box and field.
         /// </summary>
         private void checkBoxZone2_Unchecked(object sender, RoutedEventArgs e)
         {
@@ -852,6 +852,171 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 this.checkBoxZone12.IsChecked = true;
             }
             else z12 = "0";
+        }
+
+        private void checkBoxZone13_Checked(object sender, RoutedEventArgs e)
+        {
+            z13 = "1";
+        }
+        private void checkBoxZone13_Unchecked(object sender, RoutedEventArgs e)
+        {
+            if (this.checkBoxAllZones.IsChecked == true)
+            {
+                this.checkBoxAllZones.IsChecked = false;
+                this.checkBoxZone13.IsChecked = true;
+            }
+            else z13 = "0";
+        }
+
+        private void checkBoxZone14_Checked(object sender, RoutedEventArgs e)
+        {
+            z14 = "1";
+        }
+        private void checkBoxZone14_Unchecked(object sender, RoutedEventArgs e)
+        {
+            if (this.checkBoxAllZones.IsChecked == true)
+            {
+                this.checkBoxAllZones.IsChecked = false;
+                this.checkBoxZone14.IsChecked = true;
+            }
+            else z14 = "0";
+        }
+
+        private void checkBoxZone15_Checked(object sender, RoutedEventArgs e)
+        {
+            z15 = "1";
+        }
+        private void checkBoxZone15_Unchecked(object sender, RoutedEventArgs e)
+        {
+            if (this.checkBoxAllZones.IsChecked == true)
+            {
+                this.checkBoxAllZones.IsChecked = false;
+                this.checkBoxZone15.IsChecked = true;
+            }
+            else z15 = "0";
+        }
+
+        private void checkBoxZone16_Checked(object sender, RoutedEventArgs e)
+        {
+            z16 = "1";
+        }
+        private void checkBoxZone16_Unchecked(object sender, RoutedEventArgs e)
+        {
+            if (this.checkBoxAllZones.IsChecked == true)
+            {
+                this.checkBoxAllZones.IsChecked = false;
+                this.checkBoxZone16.IsChecked = true;
+            }
+            else z16 = "0";
+        }
+
+
+        /// <summary>
+        /// As with the vias, only the boxes are set; each box's own handler writes its z field.
+        /// </summary>
+        private void checkBoxAllZones_Checked(object sender, RoutedEventArgs e)
+        {
+            this.checkBoxZone1.IsChecked = true;
+            this.checkBoxZone2.IsChecked = true;
+            this.checkBoxZone3.IsChecked = true;
+            this.checkBoxZone4.IsChecked = true;
+            this.checkBoxZone5.IsChecked = true;
+            this.checkBoxZone6.IsChecked = true;
+            this.checkBoxZone7.IsChecked = true;
+            this.checkBoxZone8.IsChecked = true;
+            this.checkBoxZone9.IsChecked = true;
+            this.checkBoxZone10.IsChecked = true;
+            this.checkBoxZone11.IsChecked = true;
+            this.checkBoxZone12.IsChecked = true;
+            this.checkBoxZone13.IsChecked = true;
+            this.checkBoxZone14.IsChecked = true;
+            this.checkBoxZone15.IsChecked = true;
+            this.checkBoxZone16.IsChecked = true;
+        }
+        private void checkBoxAllZones_Unchecked(object sender, RoutedEventArgs e)
+        {
+            this.checkBoxZone1.IsChecked = false;
+            this.checkBoxZone2.IsChecked = false;
+            this.checkBoxZone3.IsChecked = false;
+            this.checkBoxZone4.IsChecked = false;
+            this.checkBoxZone5.IsChecked = false;
+            this.checkBoxZone6.IsChecked = false;
+            this.checkBoxZone7.IsChecked = false;
+            this.checkBoxZone8.IsChecked = false;
+            this.checkBoxZone9.IsChecked = false;
+            this.checkBoxZone10.IsChecked = false;
+            this.checkBoxZone11.IsChecked = false;
+            this.checkBoxZone12.IsChecked = false;
+            this.checkBoxZone13.IsChecked = false;
+            this.checkBoxZone14.IsChecked = false;
+            this.checkBoxZone15.IsChecked = false;
+            this.checkBoxZone16.IsChecked = false;
+        }
+
+        /// <summary>
+        /// Each weekday box writes its own field, "1" while ticked and "0" while clear.
+        /// </summary>
+        private void checkBoxMonday_Checked(object sender, RoutedEventArgs e)
+        {
+            monday = "1";
+        }
+        private void checkBoxMonday_Unchecked(object sender, RoutedEventArgs e)
+        {
+            monday = "0";
+        }
+
+        private void checkBoxTuesday_Checked(object sender, RoutedEventArgs e)
+        {
+            tuesday = "1";
+        }
+        private void checkBoxTuesday_Unchecked(object sender, RoutedEventArgs e)
+        {
+            tuesday = "0";
+        }
+
+        private void checkBoxWednesday_Checked(object sender, RoutedEventArgs e)
+        {
+            wednesday = "1";
+        }
+        private void checkBoxWednesday_Unchecked(object sender, RoutedEventArgs e)
+        {
+            wednesday = "0";
+        }
+
+        private void checkBoxThursday_Checked(object sender, RoutedEventArgs e)
+        {
+            thursday = "1";
+        }
+        private void checkBoxThursday_Unchecked(object sender, RoutedEventArgs e)
+        {
+            thursday = "0";
+        }
+
+        private void checkBoxFriday_Checked(object sender, RoutedEventArgs e)
+        {
+            friday = "1";
+        }
+        private void checkBoxFriday_Unchecked(object sender, RoutedEventArgs e)
+        {
+            friday = "0";
+        }
+
+        private void checkBoxSaturday_Checked(object sender, RoutedEventArgs e)
+        {
+            saturday = "1";
+        }
+        private void checkBoxSaturday_Unchecked(object sender, RoutedEventArgs e)
+        {
+            saturday = "0";
+        }
+
+        private void checkBoxSunday_Checked(object sender, RoutedEventArgs e)
+        {
+            sunday = "1";
+        }
+        private void checkBoxSunday_Unchecked(object sender, RoutedEventArgs e)
+        {
+            sunday = "0";
         }
 
         #endregion
