@@ -3,12 +3,9 @@ using System.Windows.Controls;
 using System.Windows.Automation;
 using System.Windows.Automation.Peers;
 using System.Windows.Automation.Provider;
-using NordaTo.Quadaren.MasterSwitch.Databases.MasterSwitch;
-using NordaTo.Quadaren.MasterSwitch.Files;
 using System.Windows.Threading;
 using NordaTo.Quadaren.MasterSwitch.Help;
 using NordaTo.Quadaren.MasterSwitch.Dialogs;
-using NordaTo.Quadaren.MasterSwitch.Databases.Tables;
 using NordaTo.Quadaren.MasterSwitch.Databases;
 
 namespace NordaTo.Quadaren.MasterSwitch.Programming

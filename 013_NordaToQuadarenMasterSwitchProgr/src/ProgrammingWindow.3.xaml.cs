@@ -84,13 +84,11 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                     newSP_startDate = startDate.Substring(3, 2) + "/" + startDate.Substring(0, 2);
                     newSP_endDate = endDate.Substring(3, 2) + "/" + endDate.Substring(0, 2);
 
-                    // The range is rejected only when the "MM/dd" start is not earlier than the
-                    // end and the end's day part is not greater than the start's. For example,
-                    // start "10/03" against end "05/03" gives "03/10" vs "03/05" (not earlier) and
-                    // day "05" vs "10" (not greater), so the range is rejected. Equal start and
-                    // end dates are rejected too.
+                    // The range is rejected when the "MM/dd" start is not earlier than the end.
+                    // For example, start "10/03" against end "05/03" gives "03/10" vs "03/05" (not
+                    // earlier), and start "15/03" against end "20/02" gives "03/15" vs "02/20", so
+                    // both are rejected. Equal start and end dates are rejected too.
                     if (!(newSP_startDate.CompareTo(newSP_endDate) < 0))
-                        if (!(endDate.Substring(0, 2).CompareTo(startDate.Substring(0, 2)) > 0))
                         {
                             dialogsWindow = new DialogsWindow("warning", (String)this.FindResource("Programming_warning7"));
                             dialogsWindow.ShowDialog();
@@ -498,7 +496,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                 }
                                 
 
-                saveFileDialog = new SaveFileDialog()
+                SaveFileDialog saveFileDialog = new SaveFileDialog()
                 {
                     InitialDirectory = "C:\\MasterSwitch",
                     DefaultExt = ".msa",

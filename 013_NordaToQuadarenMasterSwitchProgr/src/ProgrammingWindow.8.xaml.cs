@@ -385,7 +385,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                     // The bar's top and bottom margins and the label's top offset step by 10 units
                     // per sub-programme. For example, labels go 19, 29, 39 … 329, which keeps each
                     // row under its own bar.
-                    bar01.Margin = new Thickness(leftMargin, 26, rightMargin, 0);
+                    bar01.Margin = new Thickness(leftMargin, 0, rightMargin, 327);
                     labelBar01.Content = subprogram + ": " + subNam;
                     labelBar01.Margin = new Thickness(leftMargin, 19, 0, 0);
                     // A bar that starts in December sits near the right edge, so its label is

@@ -50,8 +50,8 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
         {
             programmingWindow = this;
             Title = "Programming";
-            Width = 1000;
-            Height = 720;
+            Width = 1240;
+            SizeToContent = SizeToContent.Height;
             WindowStartupLocation = WindowStartupLocation.CenterScreen;
             Closing += programmingWindow_Closing;
             KeyDown += programmingWindow_KeyDown;
@@ -61,8 +61,9 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
 
             // File
             var filePanel = new StackPanel { Orientation = Orientation.Horizontal };
-            labelFile = new Label { Content = "File:" };
-            textBoxFile = new TextBox { Width = 500, IsReadOnly = true, VerticalContentAlignment = VerticalAlignment.Center };
+            // Loaded shows the file row and enables Save only when an existing file is opened.
+            labelFile = new Label { Content = "File:", Visibility = Visibility.Hidden };
+            textBoxFile = new TextBox { Width = 500, IsReadOnly = true, VerticalContentAlignment = VerticalAlignment.Center, Visibility = Visibility.Hidden };
             filePanel.Children.Add(labelFile);
             filePanel.Children.Add(textBoxFile);
             root.Children.Add(filePanel);
@@ -115,19 +116,20 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
             optionsPanel.Children.Add(radioButtonCertainDates);
             periodPanel.Children.Add(optionsPanel);
 
-            calendarStartDate = new System.Windows.Controls.Calendar { Margin = new Thickness(20, 0, 0, 0) };
+            // The calendars and Insert stay disabled until a period option is chosen.
+            calendarStartDate = new System.Windows.Controls.Calendar { Margin = new Thickness(20, 0, 0, 0), IsEnabled = false };
             calendarStartDate.SelectedDatesChanged += calendarStartDate_SelectedDatesChanged;
-            calendarEndDate = new System.Windows.Controls.Calendar { Margin = new Thickness(10, 0, 0, 0) };
+            calendarEndDate = new System.Windows.Controls.Calendar { Margin = new Thickness(10, 0, 0, 0), IsEnabled = false };
             calendarEndDate.SelectedDatesChanged += calendarEndDate_SelectedDatesChanged;
             periodPanel.Children.Add(calendarStartDate);
             periodPanel.Children.Add(calendarEndDate);
 
             var actionsPanel = new StackPanel { Margin = new Thickness(20, 0, 0, 0), VerticalAlignment = VerticalAlignment.Top };
-            buttonInsert = new Button { Content = "Insert", Width = 100, Margin = new Thickness(0, 0, 0, 5) };
+            buttonInsert = new Button { Content = "Insert", Width = 100, Margin = new Thickness(0, 0, 0, 5), IsEnabled = false };
             buttonInsert.Click += buttonInsert_Click;
             buttonExport = new Button { Content = "Export", Width = 100, Margin = new Thickness(0, 0, 0, 5) };
             buttonExport.Click += buttonExport_Click;
-            buttonSave = new Button { Content = "Save", Width = 100 };
+            buttonSave = new Button { Content = "Save", Width = 100, IsEnabled = false };
             buttonSave.Click += buttonSave_Click;
             actionsPanel.Children.Add(buttonInsert);
             actionsPanel.Children.Add(buttonExport);
@@ -135,14 +137,9 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
             periodPanel.Children.Add(actionsPanel);
             root.Children.Add(periodPanel);
 
-            // Interval bars
-            var barsGrid = new Grid { Height = 160, Margin = new Thickness(0, 10, 0, 0) };
-            barsGrid.RowDefinitions.Add(new RowDefinition());
-            barsGrid.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
-            for (int column = 0; column < 32; column++)
-            {
-                barsGrid.ColumnDefinitions.Add(new ColumnDefinition());
-            }
+            // Interval bars: one shared area, 1200 wide (100 per month) and 10 high per row, where
+            // the margins set by DrawBars place every bar and label.
+            var barsGrid = new Grid { Width = 1200, Height = 350, HorizontalAlignment = HorizontalAlignment.Left, Margin = new Thickness(0, 10, 0, 0) };
             bar01 = CreateBar(barsGrid, 1, bar01_MouseLeftButtonDown);
             labelBar01 = CreateBarLabel(barsGrid, 1, labelBar01_MouseLeftButtonDown);
             bar02 = CreateBar(barsGrid, 2, bar02_MouseLeftButtonDown);
@@ -230,12 +227,13 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
         {
             var textBlock = new TextBlock
             {
-                Text = number.ToString(CultureInfo.InvariantCulture),
-                Width = 30,
+                MinWidth = 30,
                 Margin = new Thickness(2),
                 TextAlignment = TextAlignment.Center,
                 Cursor = Cursors.Hand
             };
+            // A free slot shows its own resource text; the slot handlers compare against it.
+            textBlock.SetResourceReference(TextBlock.TextProperty, "Programming_interval" + number.ToString(CultureInfo.InvariantCulture));
             textBlock.MouseEnter += mouseEnter;
             textBlock.MouseLeave += mouseLeave;
             // The preview event fires before any child or bubbling handler, so the click reaches
@@ -246,39 +244,38 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
         }
 
         /// <summary>
-        /// Places a bar in row 0 of the given column. The number is 1-based, so 1 maps to column 0
-        /// and 32 to column 31; the grid must already have 32 columns or higher numbers clamp to
-        /// the last one.
+        /// Adds a hidden bar, one row (10) high, to the shared bars area. DrawBars shows it and
+        /// sets its margins.
         /// </summary>
         private static Rectangle CreateBar(Grid grid, int number, MouseButtonEventHandler mouseLeftButtonDown)
         {
             var bar = new Rectangle
             {
                 Fill = Brushes.SteelBlue,
-                Margin = new Thickness(2, 0, 2, 0)
+                Height = 10,
+                VerticalAlignment = VerticalAlignment.Top,
+                Visibility = Visibility.Hidden
             };
             bar.MouseLeftButtonDown += mouseLeftButtonDown;
-            Grid.SetRow(bar, 0);
-            Grid.SetColumn(bar, number - 1);
             grid.Children.Add(bar);
             return bar;
         }
 
         /// <summary>
-        /// Places the caption under its bar in the Auto-height row 1, sharing the bar's column.
+        /// Adds an empty caption to the shared bars area. DrawBars fills it and sets its margin.
         /// </summary>
         private static Label CreateBarLabel(Grid grid, int number, MouseButtonEventHandler mouseLeftButtonDown)
         {
             var label = new Label
             {
-                Content = number.ToString("00", CultureInfo.InvariantCulture),
+                Content = string.Empty,
                 Padding = new Thickness(0),
                 FontSize = 10,
-                HorizontalContentAlignment = HorizontalAlignment.Center
+                HorizontalContentAlignment = HorizontalAlignment.Center,
+                HorizontalAlignment = HorizontalAlignment.Left,
+                VerticalAlignment = VerticalAlignment.Top
             };
             label.MouseLeftButtonDown += mouseLeftButtonDown;
-            Grid.SetRow(label, 1);
-            Grid.SetColumn(label, number - 1);
             grid.Children.Add(label);
             return label;
         }
