@@ -1,8 +1,5 @@
 namespace NordaTo.Quadaren.MasterSwitch.Subprogram
 {
-    using NordaTo.Quadaren.MasterSwitch.CrossCutting;
-    using NordaTo.Quadaren.MasterSwitch.Data;
-    using NordaTo.Quadaren.MasterSwitch.DataAccess;
     using Help;
     using System;
     using System.Data;

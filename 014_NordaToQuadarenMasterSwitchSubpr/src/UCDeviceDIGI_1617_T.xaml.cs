@@ -1,10 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
-using NordaTo.Databases.SQLite;
 using NordaTo.Quadaren.MasterSwitch.Subprogram;
-using NordaTo.File.CSV;
-using NordaTo.Help;
-using NordaTo.Dialogs;
 
 namespace NordaTo.Quadaren.MasterSwitch.Subprogram
 {
