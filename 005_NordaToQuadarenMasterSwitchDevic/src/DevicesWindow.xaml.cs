@@ -1,5 +1,6 @@
 using System.Configuration;
 using System.Data.SQLite;
+using System.Linq;
 using System.Windows;
 using System.Windows.Input;
 using static NordaTo.Quadaren.MasterSwitch.Databases.StoredProcedures;
@@ -20,6 +21,8 @@ namespace NordaTo.Quadaren.MasterSwitch.Devices
         public DevicesWindow()
         {
             InitializeComponent();
+            // The frames carry the identifier as one byte, so it is chosen from 0 to 255.
+            comboBoxDeviceIdentificator.ItemsSource = Enumerable.Range(0, 256);
             SetLanguage();
         }
 

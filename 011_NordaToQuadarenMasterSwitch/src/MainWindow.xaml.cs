@@ -65,8 +65,10 @@ namespace NordaTo.Quadaren.MasterSwitch
             // The culture is set before InitializeComponent so that formatting during XAML load
             // already uses it.
             Thread.CurrentThread.CurrentCulture = culture;
-            InitializeComponent();
+            // The dictionary is merged before InitializeComponent because mainWindow_Initialized,
+            // raised inside it, already looks up its texts with FindResource.
             SetLanguage();
+            InitializeComponent();
         }
 
         private void mainWindow_Initialized(object sender, EventArgs e)

@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace NordaTo.Quadaren.MasterSwitch
+{
+    public partial class App : Application
+    {
+    }
+}
