@@ -675,7 +675,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Port
                 }
 
                 // A frame with byte 3 equal to 5 ends the read as a failure, after first clearing
-                // the stored annual program frames.
+                // the annual frames returned so far.
                 if(frameReceivedBuffer[3] == 5)
                 {
                     connectionSQLiteDataPort = new SQLiteConnection(ConfigurationManager.ConnectionStrings["connectionStringDataPort"].ConnectionString);
@@ -683,7 +683,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Port
                     using(connectionSQLiteDataPort)
                     {
                         connectionSQLiteDataPort.Open();
-                        DataPort.RemoveAnnualProgramFrame(connectionSQLiteDataPort).ExecuteNonQuery();
+                        DataPort.RemoveReturnedAnnualFrame(connectionSQLiteDataPort).ExecuteNonQuery();
                     }
 
                     serialPort.Close();

@@ -218,11 +218,9 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             dataGridSubprogramData.Columns[10].Header = (string)FindResource("Subprogram_upperFriday");
             dataGridSubprogramData.Columns[11].Header = (string)FindResource("Subprogram_upperSaturday");
             dataGridSubprogramData.Columns[12].Header = (string)FindResource("Subprogram_upperSunday");
-            // For deviceIdentificator "0" through "5", the switch below overwrites the headers of
-            // columns 61 and 62. These two localized headers remain only when the identificator
-            // matches no case.
-            dataGridSubprogramData.Columns[61].Header = (string)FindResource("Subprogram_upperMessages");
-            dataGridSubprogramData.Columns[62].Header = (string)FindResource("Subprogram_priorityMessage");
+            // Columns 63 and 64 are the message and the priority.
+            dataGridSubprogramData.Columns[63].Header = (string)FindResource("Subprogram_upperMessages");
+            dataGridSubprogramData.Columns[64].Header = (string)FindResource("Subprogram_priorityMessage");
 
             // Columns 13 to 62 are 50 zone columns. Block n labels them Z(50n+1) to Z(50n+50): for
             // example, block "2" gives column 13 Z101 and column 62 Z150. An unmatched
