@@ -162,10 +162,9 @@ namespace NordaTo.Quadaren.MasterSwitch.Audio
             this.progressBarMicrophone.Value = 0;
             this.progressBarMicrophone.Visibility = Visibility.Hidden;
 
-            // The MP3 path is derived by replacing every ".wav" in the full path, e.g.
-            // "C:\a\take.wav" becomes "C:\a\take.mp3". If the chosen name has no ".wav", both
-            // paths are equal and the writer targets the file the reader has open.
-            WaveToMP3(this.audioFilePath, this.audioFilePath.Replace(".wav", ".mp3"));
+            // The MP3 path is derived by changing the file name's extension, e.g.
+            // "C:\a\take.wav" becomes "C:\a\take.mp3"; a name without extension gets ".mp3" added.
+            WaveToMP3(this.audioFilePath, Path.ChangeExtension(this.audioFilePath, ".mp3"));
 
             // This runs only after WaveToMP3 returns; if the conversion throws, the raw recording
             // is kept because the delete is never reached.
