@@ -79,6 +79,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Communications
             {
                 // Clearing first keeps repeated clicks from listing each port more than once.
                 comboBoxPorts.Items.Clear();
+                buttonSynchronize.IsEnabled = false;
             }
 
             string[] ports = SerialPort.GetPortNames();
