@@ -238,7 +238,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Communications {
             portOperations.EndFrame = 0xFE;
 
             if (portOperations.ReceiveData(comboBoxPorts.SelectedItem.ToString())) {
-                threadStart = () => { ((Window)progressWindow).Close(); };
+                progressWindow?.Dispatcher.Invoke(new Action(() => { ((Window)progressWindow).Close(); }));
 
                 thread.Abort();
 
@@ -250,7 +250,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Communications {
                 EventCloseUserControlReceiveProgramming();
             }
             else {
-                threadStart = () => { ((Window)progressWindow).Close(); };
+                progressWindow?.Dispatcher.Invoke(new Action(() => { ((Window)progressWindow).Close(); }));
 
                 thread.Abort();
 
@@ -298,7 +298,8 @@ namespace NordaTo.Quadaren.MasterSwitch.Communications {
         protected virtual void Dispose(bool disposing) {
             if (!disposedValue) {
                 if (disposing) {
-                    portOperations.Dispose();
+                    if (portOperations != null)
+                        portOperations.Dispose();
                 }
                 disposedValue = true;
             }
