@@ -328,10 +328,13 @@ namespace NordaTo.Quadaren.MasterSwitch.Firmware
                     do
                     {
 
-                        // This reads exactly numberLines lines from the top of the file, the count
-                        // taken when the file was loaded. Example: a file of 3 lines with ':'
-                        // reads 3 lines here, whatever follows them.
-                        hexFileLines[counter] = sr.ReadLine();
+                        // This keeps the numberLines lines that contain ':', the count taken when
+                        // the file was loaded. Example: a file with 3 lines with ':' keeps those
+                        // 3 lines here, wherever they are.
+                        string line = sr.ReadLine();
+                        if (line == null) break;
+                        if (!line.Contains(":")) continue;
+                        hexFileLines[counter] = line;
 
                         // Incrementa el contador de líneas
                         counter++;
