@@ -180,7 +180,7 @@ namespace NordaTo.Quadaren.MasterSwitch
             {
                 dialogsWindow = new DialogsWindow("error", (string)this.FindResource("MasterSwitch_error1"));
                 dialogsWindow.ShowDialog();
-                Application.Current.Shutdown();
+                Environment.Exit(0);
             }
         }
 
@@ -212,7 +212,7 @@ namespace NordaTo.Quadaren.MasterSwitch
             {
                 dialogsWindow = new DialogsWindow("error", (string)this.FindResource("MasterSwitch_error21") + "\n" + (string)this.FindResource("MasterSwitch_error22") + "\n" + (string)this.FindResource("MasterSwitch_error23"));
                 dialogsWindow.ShowDialog();
-                Application.Current.Shutdown();
+                Environment.Exit(0);
             }
         }
 
@@ -277,6 +277,8 @@ namespace NordaTo.Quadaren.MasterSwitch
             this.Visibility = Visibility.Hidden;
             devicesWindow = new DevicesWindow();
             devicesWindow.ShowDialog();
+            deviceType = devicesWindow.DeviceType;
+            deviceIdentificator = devicesWindow.DeviceIdentificator;
             this.Visibility = Visibility.Visible;
         }
 
