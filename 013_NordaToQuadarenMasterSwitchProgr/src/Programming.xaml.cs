@@ -13,6 +13,12 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
 {
     public partial class ProgrammingWindow : Window
     {
+        private static string TrimSubprogramExtension(string name)
+        {
+            int index = name.IndexOf(".mss", StringComparison.OrdinalIgnoreCase);
+            return index >= 0 ? name.Remove(index) : name;
+        }
+
         /// <summary>
         /// Handler for slot 20. The six handlers after it repeat this logic for slots 21 to 26.
         /// Only the slot id string and the controls named after the slot change, so any edit here
@@ -101,7 +107,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                     // Cuts the name at the first ".mss", so "Spring.mss" becomes "Spring". The
                     // first match is used, so "a.mss.mss" becomes "a". This bare name is both the
                     // stored value and the slot text.
-                    folderPathName = folderPathName.Remove(folderPathName.IndexOf(".mss", 0));
+                    folderPathName = TrimSubprogramExtension(folderPathName);
 
                     // Delete previous subprogram reference
                     using (connectionSQLiteAnnualProgramsData = new SQLiteConnection(ConfigurationManager.ConnectionStrings["connectionStringAnnualProgramsData"].ConnectionString))
@@ -203,7 +209,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                     string folderPathName = openFileDialog.SafeFileName;
                     if (folderPathName == string.Empty) return;
                     // "Name.mss" becomes "Name". The cut is made at the first ".mss".
-                    folderPathName = folderPathName.Remove(folderPathName.IndexOf(".mss", 0));
+                    folderPathName = TrimSubprogramExtension(folderPathName);
 
                     // Delete previous subprogram reference
                     using (connectionSQLiteAnnualProgramsData = new SQLiteConnection(ConfigurationManager.ConnectionStrings["connectionStringAnnualProgramsData"].ConnectionString))
@@ -295,7 +301,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                     string folderPathName = openFileDialog.SafeFileName;
                     if (folderPathName == string.Empty) return;
                     // "Name.mss" becomes "Name". The cut is made at the first ".mss".
-                    folderPathName = folderPathName.Remove(folderPathName.IndexOf(".mss", 0));
+                    folderPathName = TrimSubprogramExtension(folderPathName);
 
                     // Delete previous subprogram reference
                     using (connectionSQLiteAnnualProgramsData = new SQLiteConnection(ConfigurationManager.ConnectionStrings["connectionStringAnnualProgramsData"].ConnectionString))
@@ -387,7 +393,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                     string folderPathName = openFileDialog.SafeFileName;
                     if (folderPathName == string.Empty) return;
                     // "Name.mss" becomes "Name". The cut is made at the first ".mss".
-                    folderPathName = folderPathName.Remove(folderPathName.IndexOf(".mss", 0));
+                    folderPathName = TrimSubprogramExtension(folderPathName);
 
                     // Delete previous subprogram reference
                     using (connectionSQLiteAnnualProgramsData = new SQLiteConnection(ConfigurationManager.ConnectionStrings["connectionStringAnnualProgramsData"].ConnectionString))
@@ -479,7 +485,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                     string folderPathName = openFileDialog.SafeFileName;
                     if (folderPathName == string.Empty) return;
                     // "Name.mss" becomes "Name". The cut is made at the first ".mss".
-                    folderPathName = folderPathName.Remove(folderPathName.IndexOf(".mss", 0));
+                    folderPathName = TrimSubprogramExtension(folderPathName);
 
                     // Delete previous subprogram reference
                     using (connectionSQLiteAnnualProgramsData = new SQLiteConnection(ConfigurationManager.ConnectionStrings["connectionStringAnnualProgramsData"].ConnectionString))
@@ -571,7 +577,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                     string folderPathName = openFileDialog.SafeFileName;
                     if (folderPathName == string.Empty) return;
                     // "Name.mss" becomes "Name". The cut is made at the first ".mss".
-                    folderPathName = folderPathName.Remove(folderPathName.IndexOf(".mss", 0));
+                    folderPathName = TrimSubprogramExtension(folderPathName);
 
                     // Delete previous subprogram reference
                     using (connectionSQLiteAnnualProgramsData = new SQLiteConnection(ConfigurationManager.ConnectionStrings["connectionStringAnnualProgramsData"].ConnectionString))
@@ -663,7 +669,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                     string folderPathName = openFileDialog.SafeFileName;
                     if (folderPathName == string.Empty) return;
                     // "Name.mss" becomes "Name". The cut is made at the first ".mss".
-                    folderPathName = folderPathName.Remove(folderPathName.IndexOf(".mss", 0));
+                    folderPathName = TrimSubprogramExtension(folderPathName);
 
                     // Delete previous subprogram reference
                     using (connectionSQLiteAnnualProgramsData = new SQLiteConnection(ConfigurationManager.ConnectionStrings["connectionStringAnnualProgramsData"].ConnectionString))
