@@ -100,7 +100,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                     if (name == string.Empty)
                         return;
                     else
-                        name = name.Remove(name.IndexOf(".mss", 0));
+                        name = TrimSubprogramExtension(name);
 
                     // Delete previous records
                     using (connectionSQLiteAnnualProgramsData = new SQLiteConnection(ConfigurationManager.ConnectionStrings["connectionStringAnnualProgramsData"].ConnectionString))
@@ -233,7 +233,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                     if (name == string.Empty)
                         return;
                     else
-                        name = name.Remove(name.IndexOf(".mss", 0));
+                        name = TrimSubprogramExtension(name);
 
                     // Delete previous records
                     using (connectionSQLiteAnnualProgramsData = new SQLiteConnection(ConfigurationManager.ConnectionStrings["connectionStringAnnualProgramsData"].ConnectionString))
@@ -363,7 +363,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                     if (name == string.Empty)
                         return;
                     else
-                        name = name.Remove(name.IndexOf(".mss", 0));
+                        name = TrimSubprogramExtension(name);
 
                     // Delete previous records
                     using (connectionSQLiteAnnualProgramsData = new SQLiteConnection(ConfigurationManager.ConnectionStrings["connectionStringAnnualProgramsData"].ConnectionString))
@@ -488,7 +488,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                     if (name == string.Empty)
                         return;
                     else
-                        name = name.Remove(name.IndexOf(".mss", 0));
+                        name = TrimSubprogramExtension(name);
 
                     // Delete previous records
                     using (connectionSQLiteAnnualProgramsData = new SQLiteConnection(ConfigurationManager.ConnectionStrings["connectionStringAnnualProgramsData"].ConnectionString))
@@ -611,7 +611,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                     if (name == string.Empty)
                         return;
                     else
-                        name = name.Remove(name.IndexOf(".mss", 0));
+                        name = TrimSubprogramExtension(name);
 
                     // Delete previous records
                     using (connectionSQLiteAnnualProgramsData = new SQLiteConnection(ConfigurationManager.ConnectionStrings["connectionStringAnnualProgramsData"].ConnectionString))
@@ -732,7 +732,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                     if (name == string.Empty)
                         return;
                     else
-                        name = name.Remove(name.IndexOf(".mss", 0));
+                        name = TrimSubprogramExtension(name);
 
                     // Delete previous records
                     using (connectionSQLiteAnnualProgramsData = new SQLiteConnection(ConfigurationManager.ConnectionStrings["connectionStringAnnualProgramsData"].ConnectionString))
@@ -855,7 +855,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                     if (name == string.Empty)
                         return;
                     else
-                        name = name.Remove(name.IndexOf(".mss", 0));
+                        name = TrimSubprogramExtension(name);
 
                     // Delete previous records
                     using (connectionSQLiteAnnualProgramsData = new SQLiteConnection(ConfigurationManager.ConnectionStrings["connectionStringAnnualProgramsData"].ConnectionString))
