@@ -93,7 +93,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
           if (nameFile == string.Empty) return;
           // Cuts the name at the first ".mss". For example, "summer.mss" becomes "summer", and
           // "a.mss.b.mss" becomes "a". The stored and displayed name never includes the extension.
-          nameFile = nameFile.Remove(nameFile.IndexOf(".mss", 0));
+          nameFile = TrimSubprogramExtension(nameFile);
           using (connectionSQLiteAnnualProgramsData = new SQLiteConnection(ConfigurationManager.ConnectionStrings["connectionStringAnnualProgramsData"].ConnectionString))
           {
             connectionSQLiteAnnualProgramsData.Open();
@@ -192,7 +192,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
           string nameFile = openFileDialog.SafeFileName;
           if (nameFile == string.Empty) return;
           // Truncates at the first ".mss", as for slot 13.
-          nameFile = nameFile.Remove(nameFile.IndexOf(".mss", 0));
+          nameFile = TrimSubprogramExtension(nameFile);
           using (connectionSQLiteAnnualProgramsData = new SQLiteConnection(ConfigurationManager.ConnectionStrings["connectionStringAnnualProgramsData"].ConnectionString))
           {
             connectionSQLiteAnnualProgramsData.Open();
@@ -273,7 +273,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
           openFileDialog.ShowDialog();
           string nameFile = openFileDialog.SafeFileName;
           if (nameFile == string.Empty) return;
-          nameFile = nameFile.Remove(nameFile.IndexOf(".mss", 0));
+          nameFile = TrimSubprogramExtension(nameFile);
           using (connectionSQLiteAnnualProgramsData = new SQLiteConnection(ConfigurationManager.ConnectionStrings["connectionStringAnnualProgramsData"].ConnectionString))
           {
             connectionSQLiteAnnualProgramsData.Open();
@@ -354,7 +354,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
           openFileDialog.ShowDialog();
           string nameFile = openFileDialog.SafeFileName;
           if (nameFile == string.Empty) return;
-          nameFile = nameFile.Remove(nameFile.IndexOf(".mss", 0));
+          nameFile = TrimSubprogramExtension(nameFile);
           using (connectionSQLiteAnnualProgramsData = new SQLiteConnection(ConfigurationManager.ConnectionStrings["connectionStringAnnualProgramsData"].ConnectionString))
           {
             connectionSQLiteAnnualProgramsData.Open();
@@ -435,7 +435,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
           openFileDialog.ShowDialog();
           string nameFile = openFileDialog.SafeFileName;
           if (nameFile == string.Empty) return;
-          nameFile = nameFile.Remove(nameFile.IndexOf(".mss", 0));
+          nameFile = TrimSubprogramExtension(nameFile);
           using (connectionSQLiteAnnualProgramsData = new SQLiteConnection(ConfigurationManager.ConnectionStrings["connectionStringAnnualProgramsData"].ConnectionString))
           {
             connectionSQLiteAnnualProgramsData.Open();
@@ -516,7 +516,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
           openFileDialog.ShowDialog();
           string nameFile = openFileDialog.SafeFileName;
           if (nameFile == string.Empty) return;
-          nameFile = nameFile.Remove(nameFile.IndexOf(".mss", 0));
+          nameFile = TrimSubprogramExtension(nameFile);
           using (connectionSQLiteAnnualProgramsData = new SQLiteConnection(ConfigurationManager.ConnectionStrings["connectionStringAnnualProgramsData"].ConnectionString))
           {
             connectionSQLiteAnnualProgramsData.Open();
@@ -597,7 +597,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
           openFileDialog.ShowDialog();
           string nameFile = openFileDialog.SafeFileName;
           if (nameFile == string.Empty) return;
-          nameFile = nameFile.Remove(nameFile.IndexOf(".mss", 0));
+          nameFile = TrimSubprogramExtension(nameFile);
           using (connectionSQLiteAnnualProgramsData = new SQLiteConnection(ConfigurationManager.ConnectionStrings["connectionStringAnnualProgramsData"].ConnectionString))
           {
             connectionSQLiteAnnualProgramsData.Open();
