@@ -112,7 +112,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
 
                     // Cuts the name at the first ".mss". For example, "Winter.mss" becomes
                     // "Winter", and "a.mss.mss" becomes "a".
-                    subprogramName = subprogramName.Remove(subprogramName.IndexOf(".mss", 0));
+                    subprogramName = TrimSubprogramExtension(subprogramName);
 
                     // Any stored row for this slot is deleted first, so the insert below leaves
                     // one row per slot. This runs outside the try, so a failure here is not shown
@@ -233,7 +233,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                         return;
 
                     // "Summer.mss" becomes "Summer"; the name is cut at the first ".mss".
-                    subprogramName = subprogramName.Remove(subprogramName.IndexOf(".mss", 0));
+                    subprogramName = TrimSubprogramExtension(subprogramName);
 
                     connectionSQLiteAnnualProgramsData = new SQLiteConnection(ConfigurationManager.ConnectionStrings["connectionStringAnnualProgramsData"].ConnectionString);
 
@@ -343,7 +343,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                     if(subprogramName == string.Empty)
                         return;
 
-                    subprogramName = subprogramName.Remove(subprogramName.IndexOf(".mss", 0));
+                    subprogramName = TrimSubprogramExtension(subprogramName);
 
                     connectionSQLiteAnnualProgramsData = new SQLiteConnection(ConfigurationManager.ConnectionStrings["connectionStringAnnualProgramsData"].ConnectionString);
 
@@ -452,7 +452,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                         return;
 
                     // The name is cut at the first ".mss".
-                    subprogramName = subprogramName.Remove(subprogramName.IndexOf(".mss", 0));
+                    subprogramName = TrimSubprogramExtension(subprogramName);
 
                     connectionSQLiteAnnualProgramsData = new SQLiteConnection(ConfigurationManager.ConnectionStrings["connectionStringAnnualProgramsData"].ConnectionString);
 
@@ -561,7 +561,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                         return;
 
                     // The name is cut at the first ".mss".
-                    subprogramName = subprogramName.Remove(subprogramName.IndexOf(".mss", 0));
+                    subprogramName = TrimSubprogramExtension(subprogramName);
 
                     connectionSQLiteAnnualProgramsData = new SQLiteConnection(ConfigurationManager.ConnectionStrings["connectionStringAnnualProgramsData"].ConnectionString);
 
@@ -670,7 +670,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                         return;
 
                     // The name is cut at the first ".mss".
-                    subprogramName = subprogramName.Remove(subprogramName.IndexOf(".mss", 0));
+                    subprogramName = TrimSubprogramExtension(subprogramName);
 
                     connectionSQLiteAnnualProgramsData = new SQLiteConnection(ConfigurationManager.ConnectionStrings["connectionStringAnnualProgramsData"].ConnectionString);
 
