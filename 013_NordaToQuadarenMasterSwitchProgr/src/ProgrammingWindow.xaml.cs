@@ -566,8 +566,8 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
             string recoveredEndTime = readingFileString.Substring(0, 10);
 
             // Each record opens its own connection, and a failed insert only shows the warning and
-            // returns. The labels and bars are then skipped for that record, but readingFileString
-            // is not cleared, so the failed record's text stays in front of the next one.
+            // returns. The labels and bars are then skipped for that record, and readingFileString
+            // is cleared so the next record is parsed on its own.
             try
             {
                 connectionSQLiteAnnualProgramsData =
@@ -589,6 +589,8 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                 dialogsWindow = new DialogsWindow("warning", this.FindResource("Programming_warning11") + "\n" + this.FindResource("Programming_warning12"));
 
                 dialogsWindow.ShowDialog();
+
+                readingFileString = string.Empty;
 
                 return;
             }
