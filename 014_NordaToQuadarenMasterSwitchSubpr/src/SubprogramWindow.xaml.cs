@@ -154,12 +154,13 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
         #region START DATETIME CLOCK
         /// <summary>
         /// Ticks every 500 ms so the seconds shown lag the system clock by at most half a second.
-        /// The timer is not kept in a field and is never stopped.
+        /// The timer is not kept in a field and is stopped when the window closes.
         /// </summary>
         private void StartClock()
         {
             DispatcherTimer timer = new DispatcherTimer() { Interval = TimeSpan.FromMilliseconds(500) };
             timer.Tick += new EventHandler(UpdateLabelDateTime);
+            this.Closed += delegate { timer.Stop(); };
             timer.Start();
         }
 
