@@ -65,6 +65,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Communications {
         #region Controls Events
         private void buttonLoadPorts_Click(object sender, RoutedEventArgs e) {
             comboBoxPorts.Items.Clear();
+            buttonReceiveData.IsEnabled = false;
 
             var portNames = SerialPort.GetPortNames();
             foreach (String portName in portNames)

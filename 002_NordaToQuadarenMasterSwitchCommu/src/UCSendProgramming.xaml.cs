@@ -752,6 +752,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Communications
         {
             comboBoxPorts.Items.Clear();
             buttonChangeAnnualProgram.IsEnabled = false;
+            buttonSendData.IsEnabled = false;
             string[] ports = System.IO.Ports.SerialPort.GetPortNames();
             foreach (string port in ports) { comboBoxPorts.Items.Add(port); }
 
