@@ -133,6 +133,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Communications {
         private void StartClock() {
             DispatcherTimer timerDateTime = new DispatcherTimer {Interval = TimeSpan.FromMilliseconds(500)};
             timerDateTime.Tick += UpdateLabelDateTime;
+            Closed += delegate { timerDateTime.Stop(); };
             timerDateTime.Start();
         }
 

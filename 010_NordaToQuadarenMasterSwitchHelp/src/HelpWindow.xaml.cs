@@ -59,6 +59,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Help
             // second.
             intermittency = new DispatcherTimer { Interval = TimeSpan.FromMilliseconds(500) };
             intermittency.Tick += Intermittence;
+            Closed += delegate { intermittency.Stop(); };
 
             switch (applicant)
             {

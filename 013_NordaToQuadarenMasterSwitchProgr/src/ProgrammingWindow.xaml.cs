@@ -195,9 +195,10 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
         private void StartClock()
         {
             // The timer ticks twice a second so the seconds shown never lag by more than half a
-            // second. It is held only by the dispatcher, so nothing here ever stops it.
+            // second. It is stopped when the window closes.
             DispatcherTimer t = new DispatcherTimer() { Interval = TimeSpan.FromMilliseconds(500) };
             t.Tick += new EventHandler(UpdateLabelDateTime);
+            Closed += delegate { t.Stop(); };
             t.Start();
         }
 
