@@ -7,7 +7,7 @@ using System.Windows.Controls;
 namespace NordaTo.Quadaren.MasterSwitch.Subprogram
 {
     /// <summary>
-    /// Interaction logic for UC_Device_GM320_T.xaml
+    /// Interaction logic for UCDeviceGM_320_T.xaml
     /// </summary>
     public partial class UCDeviceGM_320_T : UserControl
     {
