@@ -19,7 +19,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Tests
                 root = root.Parent;
 
             XNamespace x = "http://schemas.microsoft.com/winfx/2006/xaml";
-            var keys = XDocument.Load(Path.Combine(root.FullName, "008_NordaToQuadarenMasterSwitchLangu", "src", "languages", dictionary))
+            var keys = XDocument.Load(Path.Combine(root.FullName, "Languages", "languages", dictionary))
                 .Root.Elements().Select(e => (string)e.Attribute(x + "Key")).ToHashSet();
 
             var missing = Directory.EnumerateFiles(root.FullName, "*.cs", SearchOption.AllDirectories)
