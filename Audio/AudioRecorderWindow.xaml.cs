@@ -118,7 +118,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Audio
             this.recorder = new Recorder();
 
             // Leemos micrófono
-            this.recorder.EventSendMicophoneData += new Recorder.SendMicrophoneData(this.WorkMicrophoneData);
+            this.recorder.EventSendMicrophoneData += new Recorder.SendMicrophoneData(this.WorkMicrophoneData);
 
             try
             {
@@ -188,9 +188,9 @@ namespace NordaTo.Quadaren.MasterSwitch.Audio
             {
                 this.recorder.Play(this.audioFilePath);
             }
-            catch (Exception exept)
+            catch (Exception exception)
             {
-                this.dialogsWindow = new DialogsWindow("error", exept.Message);
+                this.dialogsWindow = new DialogsWindow("error", exception.Message);
                 this.dialogsWindow.ShowDialog();
             }
         }

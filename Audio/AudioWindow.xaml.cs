@@ -407,7 +407,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Audio
 			};
 			try
 			{
-				fileOperations.ExportAudioCongig();
+				fileOperations.ExportAudioConfig();
 			}
 			catch
 			{

@@ -19,7 +19,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Audio
 
         //Methods
         public delegate void SendMicrophoneData(int microphoneValue);
-        public SendMicrophoneData EventSendMicophoneData;
+        public SendMicrophoneData EventSendMicrophoneData;
 
         internal Recorder()
         {
@@ -52,7 +52,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Audio
                     // MasterPeakValue runs 0 to 1, so a peak of 0.374 reports 37; readings that
                     // round to 0 are not sent.
                     if (((int)Math.Round(device.AudioMeterInformation.MasterPeakValue * 100)) != 0)
-                        EventSendMicophoneData((int)Math.Round(device.AudioMeterInformation.MasterPeakValue * 100));
+                        EventSendMicrophoneData((int)Math.Round(device.AudioMeterInformation.MasterPeakValue * 100));
                 }
             }
             catch

@@ -292,7 +292,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Databases
             /// <param name="message"> Envía mensaje "8-16".</param>
             /// <param name="connectionSQLite">Conexión con la base de datos.</param>
             /// <returns>Un nuevo registro en la tabla denominada "orders".</returns>
-            public static SQLiteCommand InserOrder(string orderON, string orderOFF, string pulse, string hour, string minute, string second, string mo, string tu,
+            public static SQLiteCommand InsertOrder(string orderON, string orderOFF, string pulse, string hour, string minute, string second, string mo, string tu,
                 string we, string th, string fr, string sa, string su, string v1, string v2, string v3, string v4, string v5, string v6, string v7, string v8, string v9,
                 string v10, string v11, string v12, string v13, string v14, string v15, string v16, string domo, string round, string preset, string temp, string tempa,
                 string tempb, string z1, string z2, string z3, string z4, string z5, string z6, string z7, string z8, string z9, string z10, string z11, string z12, 

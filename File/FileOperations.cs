@@ -557,7 +557,7 @@ namespace NordaTo.Quadaren.MasterSwitch.File
         /// <summary>
         /// Método que exporta la configuración de audio de un proyecto de audio en formato PDF
         /// </summary>
-        public void ExportAudioCongig()
+        public void ExportAudioConfig()
         {
             // This report always goes to a fixed path and replaces the previous audio.pdf.
             // FileSavedPath is not used here, and the folder C:\MasterSwitch must exist.

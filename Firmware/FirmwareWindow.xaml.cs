@@ -219,18 +219,18 @@ namespace NordaTo.Quadaren.MasterSwitch.Firmware
             comboBoxPorts.Items.Clear();
 
             //Array para almacenar los puertos disponibles en el sistema
-            string[] AvaiblePorts = SerialPort.GetPortNames();
+            string[] availablePorts = SerialPort.GetPortNames();
 
             // Variable que nos indica que no se han encontrado puertos. Si se encuentran
             // estará a 'true'
             bool foundPorts = false;
 
             // Busca en todos los puertos disponibles en el sistema
-            for (int i = 0; i < AvaiblePorts.Length; i++)
+            for (int i = 0; i < availablePorts.Length; i++)
             {
 
                 // Añade los puertos al combobox
-                comboBoxPorts.Items.Add(AvaiblePorts[i]);
+                comboBoxPorts.Items.Add(availablePorts[i]);
 
                 // The flag is set only when the array has at least one name; an empty array leads
                 // to the warning below.
@@ -417,7 +417,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Firmware
 
         /*
          * Método que actualiza la barra de progreso mediante la propiedad
-         * e.ProgresPercentage, la cual incrementamos de línea en línea antes 
+         * e.ProgressPercentage, la cual incrementamos de línea en línea antes 
          * de abrir cada línea del archivo .hex
          */
         void BackgroundWorkerSendingData_ProgressChanged(object sender, ProgressChangedEventArgs e)

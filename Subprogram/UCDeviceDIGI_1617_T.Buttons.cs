@@ -81,7 +81,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
 
         /// <summary>
         /// Writes every stored order as one 86-character record: its 68 columns in the order of
-        /// InserOrder, the layout RecoverFileData and UCSendProgramming read.
+        /// InsertOrder, the layout RecoverFileData and UCSendProgramming read.
         /// </summary>
         private void buttonSave_Click(object sender, RoutedEventArgs e)
         {

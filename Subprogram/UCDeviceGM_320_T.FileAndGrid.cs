@@ -38,7 +38,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                         // relays sit at 11 to 31, then come the repeat, percentage and test
                         // fields, and 32 input relays sit at 49 to 80. For the second record i is
                         // 86, so minuteRepeat is read from characters 118 and 119.
-                        StoredProcedures.SubprogramsData.InserOrder(
+                        StoredProcedures.SubprogramsData.InsertOrder(
                             RecoveredSubprogramFileContent.Substring((int)i, 1),   // typeOrder
                             RecoveredSubprogramFileContent.Substring(1 + (int)i, 1),   // activeSubOrders
                             RecoveredSubprogramFileContent.Substring(2 + (int)i, 1),   // totalExecutions

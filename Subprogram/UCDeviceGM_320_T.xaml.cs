@@ -216,7 +216,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram {
                     return;
                 // domo, round, preset, temp, tempa and tempb are not used by the GM-320-T; they
                 // get the neutral values that keep the record 86 characters long.
-                SubprogramsData.InserOrder(on, off, pulse, comboBoxHour.Text, comboBoxMinute.Text, second,
+                SubprogramsData.InsertOrder(on, off, pulse, comboBoxHour.Text, comboBoxMinute.Text, second,
                     monday, tuesday, wednesday, thursday, friday, saturday, sunday,
                     v1, v2, v3, v4, v5, v6, v7, v8, v9, v10, v11, v12, v13, v14, v15, v16,
                     "00", "000", "000", "0", "+000", "+000",
@@ -259,7 +259,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram {
 
         private void buttonSave_Click(object sender, RoutedEventArgs e) {
             // Each stored order becomes one 86-character record: its 68 columns in the order
-            // InserOrder writes them, joined without separators. RecoverFileData and
+            // InsertOrder writes them, joined without separators. RecoverFileData and
             // UCSendProgramming read the records back at those offsets.
             StringBuilder stringToWrite = new StringBuilder();
             using (connectionSQLiteSubprogramsData = new SQLiteConnection(System.Configuration.ConfigurationManager.ConnectionStrings["connectionStringSubprogramsData"].ConnectionString)) {

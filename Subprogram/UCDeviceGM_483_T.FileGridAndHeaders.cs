@@ -46,10 +46,10 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                     {
                         connectionSQLiteSubprogramsData.Open();
 
-                        // The argument order must match the parameter order of InserOrder exactly.
+                        // The argument order must match the parameter order of InsertOrder exactly.
                         // Every field is passed as the raw substring, so any parsing or validation
                         // happens after this point, not here.
-                        StoredProcedures.SubprogramsData.InserOrder(
+                        StoredProcedures.SubprogramsData.InsertOrder(
                             RecoveredSubprogramFileContent.Substring(0 + index, 1),
                             RecoveredSubprogramFileContent.Substring(1 + index, 1),
                             RecoveredSubprogramFileContent.Substring(2 + index, 1),

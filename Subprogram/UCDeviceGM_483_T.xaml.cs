@@ -207,7 +207,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 // The extra zones 49 and 50 go in round and preset, the priority message in temp.
                 // domo, tempa and tempb are not used by this model; they get the neutral values
                 // that keep the record 86 characters long.
-                SubprogramsData.InserOrder(this.on, this.off, this.pulse, this.comboBoxHour.Text, this.comboBoxMinute.Text, second,
+                SubprogramsData.InsertOrder(this.on, this.off, this.pulse, this.comboBoxHour.Text, this.comboBoxMinute.Text, second,
                     this.monday, this.tuesday, this.wednesday, this.thursday, this.friday, this.saturday, this.sunday,
                     this.v1, this.v2, this.v3, this.v4, this.v5, this.v6, this.v7, this.v8, this.v9, this.v10, this.v11, this.v12, this.v13, this.v14, this.v15, this.v16,
                     "00", this.extraZone49, this.extraZone50, this.priorityMessage, "+000", "+000",
@@ -264,7 +264,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
         private void buttonSave_Click(object sender, RoutedEventArgs e)
         {
             // Each stored order becomes one 86-character record: its 68 columns in the order
-            // InserOrder writes them, joined without separators. RecoverFileData and
+            // InsertOrder writes them, joined without separators. RecoverFileData and
             // UCSendProgramming read the records back at those offsets.
             StringBuilder stringToWrite = new StringBuilder();
             using (this.connectionSQLiteSubprogramsData = new SQLiteConnection(ConfigurationManager.ConnectionStrings["connectionStringSubprogramsData"].ConnectionString))

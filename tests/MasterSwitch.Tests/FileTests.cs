@@ -50,7 +50,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Tests
             using (var connection = DatabasesTests.Open("connectionStringSubprogramsData"))
             {
                 SubprogramsData.RemoveOrders(connection).ExecuteNonQuery();
-                SubprogramsData.InserOrder(o[0], o[1], o[2], o[3], o[4], o[5], o[6], o[7], o[8], o[9], o[10], o[11], o[12], o[13], o[14], o[15], o[16], o[17], o[18], o[19], o[20], o[21], o[22], o[23], o[24], o[25], o[26], o[27], o[28], o[29], o[30], o[31], o[32], o[33], o[34], o[35], o[36], o[37], o[38], o[39], o[40], o[41], o[42], o[43], o[44], o[45], o[46], o[47], o[48], o[49], o[50], o[51], o[52], o[53], o[54], o[55], o[56], o[57], o[58], o[59], o[60], o[61], o[62], o[63], o[64], o[65], o[66], o[67], connection).ExecuteNonQuery();
+                SubprogramsData.InsertOrder(o[0], o[1], o[2], o[3], o[4], o[5], o[6], o[7], o[8], o[9], o[10], o[11], o[12], o[13], o[14], o[15], o[16], o[17], o[18], o[19], o[20], o[21], o[22], o[23], o[24], o[25], o[26], o[27], o[28], o[29], o[30], o[31], o[32], o[33], o[34], o[35], o[36], o[37], o[38], o[39], o[40], o[41], o[42], o[43], o[44], o[45], o[46], o[47], o[48], o[49], o[50], o[51], o[52], o[53], o[54], o[55], o[56], o[57], o[58], o[59], o[60], o[61], o[62], o[63], o[64], o[65], o[66], o[67], connection).ExecuteNonQuery();
             }
             using (var connection = DatabasesTests.Open("connectionStringAnnualProgramsData"))
             {
@@ -69,7 +69,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Tests
             files.ExportAnnualProgram();
             AssertPdf(path + ".pdf");
             // The audio report goes to a fixed Windows path, here a file of that name.
-            files.ExportAudioCongig();
+            files.ExportAudioConfig();
             AssertPdf(@"C:\MasterSwitch\audio.pdf");
             System.IO.File.Delete(path + ".pdf");
         }
