@@ -161,10 +161,10 @@ namespace NordaTo.Quadaren.MasterSwitch.Audio
 		// Command
 		private void textBoxProyect_PreviewTextInput(object sender, TextCompositionEventArgs e)
 		{
-			int a = Convert.ToInt32(Convert.ToChar(e.Text));
+			int characterCode = Convert.ToInt32(Convert.ToChar(e.Text));
 			// Only the ASCII digits 0-9 and the letters A-Z and a-z are accepted in project names.
 			// Everything else is marked as handled and dropped.
-			if((a >= 48 && a <= 57) || (a >= 65 && a <= 90) || (a >= 97 && a <= 122))
+			if((characterCode >= 48 && characterCode <= 57) || (characterCode >= 65 && characterCode <= 90) || (characterCode >= 97 && characterCode <= 122))
 				e.Handled = false;
 			else
 				e.Handled = true;
@@ -537,7 +537,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Audio
 				using (var data = StoredProcedures.Audio.GetProjectData(projectName, connectionSQLiteAudio).ExecuteReader())
 				{
 					ushort i = 1;
-					bool o = false;
+					bool driveCleared = false;
 					fatalError = false;
 					while(data.Read())
 					{
@@ -553,10 +553,10 @@ namespace NordaTo.Quadaren.MasterSwitch.Audio
 							if(drive.VolumeLabel == "GMP")
 							{
 								string[] filesEnPendrive = Directory.GetFiles(drive.RootDirectory.ToString());
-								// The "o" flag makes the root files get deleted once per run,
+								// The driveCleared flag makes the root files get deleted once per run,
 								// before the first copy. If it were cleared again, files already
 								// copied in this run would be deleted.
-								if(!o)
+								if(!driveCleared)
 								{
 									try
 									{
@@ -564,7 +564,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Audio
 										{
 											System.IO.File.Delete(s);
 										}
-										o = true;
+										driveCleared = true;
 									}
 									catch
 									{

@@ -164,31 +164,31 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
         //Sets language
         private void SetLanguage()
         {
-            ResourceDictionary rsd = new ResourceDictionary();
+            ResourceDictionary resourceDictionary = new ResourceDictionary();
 
             // Any culture other than es-ES and en-US falls back to the Spanish dictionary.
             switch (Culture.ModifiedCulture)
             {
                 case "es-ES":
 
-                    rsd.Source = new Uri("/Languages;component/languages\\language.es-ES.xaml", UriKind.Relative);
+                    resourceDictionary.Source = new Uri("/Languages;component/languages\\language.es-ES.xaml", UriKind.Relative);
 
                     break;
 
                 case "en-US":
 
-                    rsd.Source = new Uri("/Languages;component/languages\\language.en-US.xaml", UriKind.Relative);
+                    resourceDictionary.Source = new Uri("/Languages;component/languages\\language.en-US.xaml", UriKind.Relative);
 
                     break;
 
                 default:
 
-                    rsd.Source = new Uri("/Languages;component/languages\\language.es-ES.xaml", UriKind.Relative);
+                    resourceDictionary.Source = new Uri("/Languages;component/languages\\language.es-ES.xaml", UriKind.Relative);
 
                     break;
             }
 
-            this.Resources.MergedDictionaries.Add(rsd);
+            this.Resources.MergedDictionaries.Add(resourceDictionary);
         }
 
         //Starts DateTimer
@@ -196,10 +196,10 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
         {
             // The timer ticks twice a second so the seconds shown never lag by more than half a
             // second. It is stopped when the window closes.
-            DispatcherTimer t = new DispatcherTimer() { Interval = TimeSpan.FromMilliseconds(500) };
-            t.Tick += new EventHandler(UpdateLabelDateTime);
-            Closed += delegate { t.Stop(); };
-            t.Start();
+            DispatcherTimer timerDateTime = new DispatcherTimer() { Interval = TimeSpan.FromMilliseconds(500) };
+            timerDateTime.Tick += new EventHandler(UpdateLabelDateTime);
+            Closed += delegate { timerDateTime.Stop(); };
+            timerDateTime.Start();
         }
 
         //DateTimer tick

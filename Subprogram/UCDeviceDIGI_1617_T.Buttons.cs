@@ -52,20 +52,20 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             DataRowView row = dataGridSubprogramData.SelectedItem as DataRowView;
             if (row == null)
                 return;
-            string[] d = new string[61];
-            for (int i = 0; i < d.Length; i++)
+            string[] order = new string[61];
+            for (int i = 0; i < order.Length; i++)
             {
-                d[i] = Convert.ToString(row.Row.ItemArray[i]);
-                if (d[i] == "■") d[i] = "1";
-                else if (d[i] == "×") d[i] = "0";
+                order[i] = Convert.ToString(row.Row.ItemArray[i]);
+                if (order[i] == "■") order[i] = "1";
+                else if (order[i] == "×") order[i] = "0";
             }
             using (connectionSQLiteSubprogramsData = new SQLiteConnection(ConfigurationManager.ConnectionStrings["connectionStringSubprogramsData"].ConnectionString))
             {
                 connectionSQLiteSubprogramsData.Open();
-                StoredProcedures.SubprogramsData.RemoveOrderFromDIGI_1617T(d[0], d[1], d[2], d[3], d[4], d[5], d[6], d[7], d[8], d[9], d[10], d[11], d[12], d[13], d[14],
-                    d[15], d[16], d[17], d[18], d[19], d[20], d[21], d[22], d[23], d[24], d[25], d[26], d[27], d[28], d[29], d[30], d[31], d[32], d[33], d[34], d[35], d[36],
-                    d[37], d[38], d[39], d[40], d[41], d[42], d[43], d[44], d[45], d[46], d[47], d[48], d[49], d[50], d[51], d[52], d[53], d[54], d[55], d[56], d[57], d[58],
-                    d[59], d[60], connectionSQLiteSubprogramsData).ExecuteNonQuery();
+                StoredProcedures.SubprogramsData.RemoveOrderFromDIGI_1617T(order[0], order[1], order[2], order[3], order[4], order[5], order[6], order[7], order[8], order[9], order[10], order[11], order[12], order[13], order[14],
+                    order[15], order[16], order[17], order[18], order[19], order[20], order[21], order[22], order[23], order[24], order[25], order[26], order[27], order[28], order[29], order[30], order[31], order[32], order[33], order[34], order[35], order[36],
+                    order[37], order[38], order[39], order[40], order[41], order[42], order[43], order[44], order[45], order[46], order[47], order[48], order[49], order[50], order[51], order[52], order[53], order[54], order[55], order[56], order[57], order[58],
+                    order[59], order[60], connectionSQLiteSubprogramsData).ExecuteNonQuery();
             }
             ResetControls();
             buttonNewEvent.Visibility = Visibility.Collapsed;

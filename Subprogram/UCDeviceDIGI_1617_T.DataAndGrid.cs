@@ -108,12 +108,12 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             return field >= 3 && field <= 5 || field == 29 ? 2 : field == 30 || field == 31 ? 3 : field == 33 || field == 34 ? 4 : field == 67 ? 5 : 1;
         }
 
-        private static SQLiteCommand InsertOrder(string[] f, SQLiteConnection connection)
+        private static SQLiteCommand InsertOrder(string[] fields, SQLiteConnection connection)
         {
-            return StoredProcedures.SubprogramsData.InsertOrder(f[0], f[1], f[2], f[3], f[4], f[5], f[6], f[7], f[8], f[9], f[10], f[11], f[12], f[13], f[14], f[15], f[16],
-                f[17], f[18], f[19], f[20], f[21], f[22], f[23], f[24], f[25], f[26], f[27], f[28], f[29], f[30], f[31], f[32], f[33], f[34], f[35], f[36], f[37], f[38],
-                f[39], f[40], f[41], f[42], f[43], f[44], f[45], f[46], f[47], f[48], f[49], f[50], f[51], f[52], f[53], f[54], f[55], f[56], f[57], f[58], f[59], f[60],
-                f[61], f[62], f[63], f[64], f[65], f[66], f[67], connection);
+            return StoredProcedures.SubprogramsData.InsertOrder(fields[0], fields[1], fields[2], fields[3], fields[4], fields[5], fields[6], fields[7], fields[8], fields[9], fields[10], fields[11], fields[12], fields[13], fields[14], fields[15], fields[16],
+                fields[17], fields[18], fields[19], fields[20], fields[21], fields[22], fields[23], fields[24], fields[25], fields[26], fields[27], fields[28], fields[29], fields[30], fields[31], fields[32], fields[33], fields[34], fields[35], fields[36], fields[37], fields[38],
+                fields[39], fields[40], fields[41], fields[42], fields[43], fields[44], fields[45], fields[46], fields[47], fields[48], fields[49], fields[50], fields[51], fields[52], fields[53], fields[54], fields[55], fields[56], fields[57], fields[58], fields[59], fields[60],
+                fields[61], fields[62], fields[63], fields[64], fields[65], fields[66], fields[67], connection);
         }
 
         // Recupera la informacion desde el archivo abierto, y la guarda en la base de datos

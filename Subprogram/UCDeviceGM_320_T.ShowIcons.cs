@@ -1131,14 +1131,12 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
             }
 
             //O5
-            for (int O51f = 0; O51f < dataGridSubprogramData.Items.Count; O51f++)
+            for (int O5f = 0; O5f < dataGridSubprogramData.Items.Count; O5f++)
             {
-                // The counter here is named O51f, while the "0" pass below uses O5f. Both passes
-                // still test and write column 59.
-                if (Convert.ToString((dataGridSubprogramData.Items[O51f] as DataRowView).Row.ItemArray[59]) == "1")
+                if (Convert.ToString((dataGridSubprogramData.Items[O5f] as DataRowView).Row.ItemArray[59]) == "1")
                 {
-                    DataRowView O51a = dataGridSubprogramData.Items[O51f] as DataRowView;
-                    O51a.Row[59] = "■";
+                    DataRowView O5a = dataGridSubprogramData.Items[O5f] as DataRowView;
+                    O5a.Row[59] = "■";
                 }
             }
             //O5
