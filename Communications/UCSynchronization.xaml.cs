@@ -23,7 +23,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Communications
 
         PortOperations portOperations;
 
-        SQLiteConnection connectionsSQLiteDataPort;
+        SQLiteConnection connectionSQLiteDataPort;
 
         internal delegate void CloseUserControlSynchronization();
         internal event CloseUserControlSynchronization EventCloseUserControlSynchronization;
@@ -38,11 +38,11 @@ namespace NordaTo.Quadaren.MasterSwitch.Communications
 
         private void userControlSynchronization_Loaded(object sender, RoutedEventArgs e)
         {
-            using (connectionsSQLiteDataPort = new SQLiteConnection(ConfigurationManager.ConnectionStrings["connectionStringDataPort"].ConnectionString))
+            using (connectionSQLiteDataPort = new SQLiteConnection(ConfigurationManager.ConnectionStrings["connectionStringDataPort"].ConnectionString))
             {
-                connectionsSQLiteDataPort.Open();
+                connectionSQLiteDataPort.Open();
 
-                SQLiteCommand command = DataPort.GetDevice(connectionsSQLiteDataPort);
+                SQLiteCommand command = DataPort.GetDevice(connectionSQLiteDataPort);
                 using (SQLiteDataReader reader = command.ExecuteReader())
                 {
                     // Only the first row is read. The query must return at least one row, with the

@@ -35,15 +35,15 @@ namespace NordaTo.Quadaren.MasterSwitch.Databases
             {
                 // The Id and both dates must all match exactly. The dates are bound as text, so
                 // "1/3/2024" will not match a stored "01/03/2024".
-                SQLiteCommand getSubprogramByName = new SQLiteCommand("SELECT * FROM subprograms WHERE Id=@Id AND startDate=@startDate AND endDate=@endDate", connectionSQLite);
+                SQLiteCommand getSubprogramByDates = new SQLiteCommand("SELECT * FROM subprograms WHERE Id=@Id AND startDate=@startDate AND endDate=@endDate", connectionSQLite);
                 // Parameters bind by name, so the order of these AddWithValue calls does not have
                 // to follow the order of the placeholders in the SQL.
-                getSubprogramByName.Parameters.AddWithValue("@Id", id);
+                getSubprogramByDates.Parameters.AddWithValue("@Id", id);
                 // Rows inserted through InsertSubprogramName carry no dates. A NULL date never
                 // satisfies "=", so this query cannot find those rows.
-                getSubprogramByName.Parameters.AddWithValue("@startDate", startDate);
-                getSubprogramByName.Parameters.AddWithValue("@endDate", endDate);
-                return getSubprogramByName;
+                getSubprogramByDates.Parameters.AddWithValue("@startDate", startDate);
+                getSubprogramByDates.Parameters.AddWithValue("@endDate", endDate);
+                return getSubprogramByDates;
             }
 
             /// <summary>

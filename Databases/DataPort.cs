@@ -184,11 +184,11 @@ namespace NordaTo.Quadaren.MasterSwitch.Databases
             {
                 // Day and month are kept as separate strings with no year. The same day/month may
                 // be inserted more than once, since nothing here checks for duplicates.
-                SQLiteCommand insertAnnualProgramFrame = new SQLiteCommand("INSERT INTO returnedAnnualFrame (day, month, subprogram) VALUES (@day, @month, @subprogram)", connectionSQLite);
-                insertAnnualProgramFrame.Parameters.AddWithValue("@day", day);
-                insertAnnualProgramFrame.Parameters.AddWithValue("@month", month);
-                insertAnnualProgramFrame.Parameters.AddWithValue("@subprogram", subprogram);
-                return insertAnnualProgramFrame;
+                SQLiteCommand insertSubprogram = new SQLiteCommand("INSERT INTO returnedAnnualFrame (day, month, subprogram) VALUES (@day, @month, @subprogram)", connectionSQLite);
+                insertSubprogram.Parameters.AddWithValue("@day", day);
+                insertSubprogram.Parameters.AddWithValue("@month", month);
+                insertSubprogram.Parameters.AddWithValue("@subprogram", subprogram);
+                return insertSubprogram;
             }
             
             /// <summary>

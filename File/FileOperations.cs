@@ -341,7 +341,7 @@ namespace NordaTo.Quadaren.MasterSwitch.File
 
             // A ushort counter wraps to 0 after 65535 orders, which would reset both the total and
             // the page-break spacing.
-            ushort numberOfBookings = 0;
+            ushort numberOfOrders = 0;
 
             // The connection is stored in a field but disposed when the using block ends. The
             // field must not be used afterwards.
@@ -431,12 +431,12 @@ namespace NordaTo.Quadaren.MasterSwitch.File
                         pdfPTableExportSubprogram.AddCell(new PdfPCell(new Phrase(sqliteDataReader.GetString(67), stylePdfSubprogramsExportDocument)));
                         pdfSubprogramsExportDocument.Add(pdfPTableExportSubprogram);
 
-                        numberOfBookings++;
+                        numberOfOrders++;
 
                         // Every 60 orders a footer is written, then a new page starts with the
                         // header repeated. For example, 130 orders produce footers for pages 1 and
                         // 2, and the final footer shows page 3.
-                        if (numberOfBookings % 60 == 0)
+                        if (numberOfOrders % 60 == 0)
                         {
                             numberOfPage++;
 
@@ -462,7 +462,7 @@ namespace NordaTo.Quadaren.MasterSwitch.File
             pdfSubprogramsExportDocument.Add(new Paragraph("\n", stylePdfSubprogramsExportDocument));
             pdfSubprogramsExportDocument.Add(new Paragraph("\n", stylePdfSubprogramsExportDocument));
             // The total counts every order read, across all pages.
-            pdfSubprogramsExportDocument.Add(new Paragraph("Número total de órdenes:" + numberOfBookings + ".", stylePdfSubprogramsExportDocument));
+            pdfSubprogramsExportDocument.Add(new Paragraph("Número total de órdenes:" + numberOfOrders + ".", stylePdfSubprogramsExportDocument));
             pdfSubprogramsExportDocument.Add(new Paragraph(this.FileSavedPath + ".pdf", stylePdfSubprogramsExportDocument));
             pdfSubprogramsExportDocument.Add(new Paragraph("Página:" + numberOfPage, stylePdfSubprogramsExportDocument));
 

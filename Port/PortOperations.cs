@@ -1069,15 +1069,15 @@ namespace NordaTo.Quadaren.MasterSwitch.Port
                         // code with no rows adds nothing to the line.
                         for(byte i = 1; i < 33; i++)
                         {                            
-                            string min = Convert.ToString(i).PadLeft(2, '0');
-                            UInt16 quantitySubprograms = Convert.ToUInt16(DataPort.GetNumberSubprogramsByCode(min, connectionSQLiteDataPort).ExecuteScalar());
+                            string subprogramCode = Convert.ToString(i).PadLeft(2, '0');
+                            UInt16 quantitySubprograms = Convert.ToUInt16(DataPort.GetNumberSubprogramsByCode(subprogramCode, connectionSQLiteDataPort).ExecuteScalar());
 
                             if(quantitySubprograms != 0)
                             {
                                 // Only one subprogram found for the day.
                                 if(quantitySubprograms == 1)
                                 {
-                                    using(SQLiteDataReader dataReaderAux1 = DataPort.GetSubprogramsByCode(min, connectionSQLiteDataPort).ExecuteReader())
+                                    using(SQLiteDataReader dataReaderAux1 = DataPort.GetSubprogramsByCode(subprogramCode, connectionSQLiteDataPort).ExecuteReader())
                                     {
                                         dataReaderAux1.Read();
 
@@ -1091,7 +1091,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Port
                                 // Found more than one subprogram. Shows just one line for day.
                                 if(quantitySubprograms > 1)
                                 {
-                                    using(SQLiteDataReader dataReaderAux2 = DataPort.GetSubprogramsByCode(min, connectionSQLiteDataPort).ExecuteReader())
+                                    using(SQLiteDataReader dataReaderAux2 = DataPort.GetSubprogramsByCode(subprogramCode, connectionSQLiteDataPort).ExecuteReader())
                                     {
                                         dataReaderAux2.Read();
 
@@ -1110,7 +1110,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Port
 
                                     // Rows for a code are deleted only when there were several. A
                                     // code with a single row keeps it in the table.
-                                    DataPort.RemoveSubprogramByCode(min, connectionSQLiteDataPort).ExecuteNonQuery();
+                                    DataPort.RemoveSubprogramByCode(subprogramCode, connectionSQLiteDataPort).ExecuteNonQuery();
                                 }
                             }
                             

@@ -100,14 +100,14 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                     openFileDialog.ShowDialog();
 
                     // Validate user cancelation
-                    string folderPathName = openFileDialog.SafeFileName;
+                    string selectedFileName = openFileDialog.SafeFileName;
                     // SafeFileName is the file name without its folder, and is empty when the user
                     // cancels. Returning here leaves the database and the slot untouched.
-                    if (folderPathName == string.Empty) return;
+                    if (selectedFileName == string.Empty) return;
                     // Cuts the name at the first ".mss", so "Spring.mss" becomes "Spring". The
                     // first match is used, so "a.mss.mss" becomes "a". This bare name is both the
                     // stored value and the slot text.
-                    folderPathName = TrimSubprogramExtension(folderPathName);
+                    selectedFileName = TrimSubprogramExtension(selectedFileName);
 
                     // Delete previous subprogram reference
                     using (connectionSQLiteAnnualProgramsData = new SQLiteConnection(ConfigurationManager.ConnectionStrings["connectionStringAnnualProgramsData"].ConnectionString))
@@ -128,7 +128,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                             // If the insert fails, the removal above has already been committed.
                             // The early return below keeps the UI showing the placeholder, which
                             // matches an empty slot.
-                            AnnualProgramsData.InsertSubprogramName("20", folderPathName, connectionSQLiteAnnualProgramsData).ExecuteNonQuery();
+                            AnnualProgramsData.InsertSubprogramName("20", selectedFileName, connectionSQLiteAnnualProgramsData).ExecuteNonQuery();
                         }
                     }
                     catch
@@ -143,7 +143,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                     // Flashing plus the CadetBlue background mark this slot as the pending
                     // insertion until later code handles it.
                     flashingTextBoxesSubprograms.Start();
-                    this.textBlockInterval20.Text = folderPathName;
+                    this.textBlockInterval20.Text = selectedFileName;
                     this.textBlockInterval20.Background = Brushes.CadetBlue;
 
                     // These three fields record the pending load: its name, that a load is pending
@@ -206,10 +206,10 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                     openFileDialog.ShowDialog();
 
                     // Validate user cancelation
-                    string folderPathName = openFileDialog.SafeFileName;
-                    if (folderPathName == string.Empty) return;
+                    string selectedFileName = openFileDialog.SafeFileName;
+                    if (selectedFileName == string.Empty) return;
                     // "Name.mss" becomes "Name". The cut is made at the first ".mss".
-                    folderPathName = TrimSubprogramExtension(folderPathName);
+                    selectedFileName = TrimSubprogramExtension(selectedFileName);
 
                     // Delete previous subprogram reference
                     using (connectionSQLiteAnnualProgramsData = new SQLiteConnection(ConfigurationManager.ConnectionStrings["connectionStringAnnualProgramsData"].ConnectionString))
@@ -225,7 +225,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                         using (connectionSQLiteAnnualProgramsData = new SQLiteConnection(ConfigurationManager.ConnectionStrings["connectionStringAnnualProgramsData"].ConnectionString))
                         {
                             connectionSQLiteAnnualProgramsData.Open();
-                            AnnualProgramsData.InsertSubprogramName("21", folderPathName, connectionSQLiteAnnualProgramsData).ExecuteNonQuery();
+                            AnnualProgramsData.InsertSubprogramName("21", selectedFileName, connectionSQLiteAnnualProgramsData).ExecuteNonQuery();
                         }
                     }
                     catch
@@ -236,7 +236,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                     }
 
                     flashingTextBoxesSubprograms.Start();
-                    this.textBlockInterval21.Text = folderPathName;
+                    this.textBlockInterval21.Text = selectedFileName;
                     this.textBlockInterval21.Background = Brushes.CadetBlue;
 
                     insertedSubprogramName = textBlockInterval21.Text;
@@ -298,10 +298,10 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                     openFileDialog.ShowDialog();
 
                     // Validate user cancelation
-                    string folderPathName = openFileDialog.SafeFileName;
-                    if (folderPathName == string.Empty) return;
+                    string selectedFileName = openFileDialog.SafeFileName;
+                    if (selectedFileName == string.Empty) return;
                     // "Name.mss" becomes "Name". The cut is made at the first ".mss".
-                    folderPathName = TrimSubprogramExtension(folderPathName);
+                    selectedFileName = TrimSubprogramExtension(selectedFileName);
 
                     // Delete previous subprogram reference
                     using (connectionSQLiteAnnualProgramsData = new SQLiteConnection(ConfigurationManager.ConnectionStrings["connectionStringAnnualProgramsData"].ConnectionString))
@@ -317,7 +317,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                         using (connectionSQLiteAnnualProgramsData = new SQLiteConnection(ConfigurationManager.ConnectionStrings["connectionStringAnnualProgramsData"].ConnectionString))
                         {
                             connectionSQLiteAnnualProgramsData.Open();
-                            AnnualProgramsData.InsertSubprogramName("22", folderPathName, connectionSQLiteAnnualProgramsData).ExecuteNonQuery();
+                            AnnualProgramsData.InsertSubprogramName("22", selectedFileName, connectionSQLiteAnnualProgramsData).ExecuteNonQuery();
                         }
                     }
                     catch
@@ -328,7 +328,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                     }
 
                     flashingTextBoxesSubprograms.Start();
-                    this.textBlockInterval22.Text = folderPathName;
+                    this.textBlockInterval22.Text = selectedFileName;
                     this.textBlockInterval22.Background = Brushes.CadetBlue;
 
                     insertedSubprogramName = textBlockInterval22.Text;
@@ -390,10 +390,10 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                     openFileDialog.ShowDialog();
 
                     // Validate user cancelation
-                    string folderPathName = openFileDialog.SafeFileName;
-                    if (folderPathName == string.Empty) return;
+                    string selectedFileName = openFileDialog.SafeFileName;
+                    if (selectedFileName == string.Empty) return;
                     // "Name.mss" becomes "Name". The cut is made at the first ".mss".
-                    folderPathName = TrimSubprogramExtension(folderPathName);
+                    selectedFileName = TrimSubprogramExtension(selectedFileName);
 
                     // Delete previous subprogram reference
                     using (connectionSQLiteAnnualProgramsData = new SQLiteConnection(ConfigurationManager.ConnectionStrings["connectionStringAnnualProgramsData"].ConnectionString))
@@ -409,7 +409,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                         using (connectionSQLiteAnnualProgramsData = new SQLiteConnection(ConfigurationManager.ConnectionStrings["connectionStringAnnualProgramsData"].ConnectionString))
                         {
                             connectionSQLiteAnnualProgramsData.Open();
-                            AnnualProgramsData.InsertSubprogramName("23", folderPathName, connectionSQLiteAnnualProgramsData).ExecuteNonQuery();
+                            AnnualProgramsData.InsertSubprogramName("23", selectedFileName, connectionSQLiteAnnualProgramsData).ExecuteNonQuery();
                         }
                     }
                     catch
@@ -420,7 +420,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                     }
 
                     flashingTextBoxesSubprograms.Start();
-                    this.textBlockInterval23.Text = folderPathName;
+                    this.textBlockInterval23.Text = selectedFileName;
                     this.textBlockInterval23.Background = Brushes.CadetBlue;
 
                     insertedSubprogramName = textBlockInterval23.Text;
@@ -482,10 +482,10 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                     openFileDialog.ShowDialog();
 
                     // Validate user cancelation
-                    string folderPathName = openFileDialog.SafeFileName;
-                    if (folderPathName == string.Empty) return;
+                    string selectedFileName = openFileDialog.SafeFileName;
+                    if (selectedFileName == string.Empty) return;
                     // "Name.mss" becomes "Name". The cut is made at the first ".mss".
-                    folderPathName = TrimSubprogramExtension(folderPathName);
+                    selectedFileName = TrimSubprogramExtension(selectedFileName);
 
                     // Delete previous subprogram reference
                     using (connectionSQLiteAnnualProgramsData = new SQLiteConnection(ConfigurationManager.ConnectionStrings["connectionStringAnnualProgramsData"].ConnectionString))
@@ -501,7 +501,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                         using (connectionSQLiteAnnualProgramsData = new SQLiteConnection(ConfigurationManager.ConnectionStrings["connectionStringAnnualProgramsData"].ConnectionString))
                         {
                             connectionSQLiteAnnualProgramsData.Open();
-                            AnnualProgramsData.InsertSubprogramName("24", folderPathName, connectionSQLiteAnnualProgramsData).ExecuteNonQuery();
+                            AnnualProgramsData.InsertSubprogramName("24", selectedFileName, connectionSQLiteAnnualProgramsData).ExecuteNonQuery();
                         }
                     }
                     catch
@@ -512,7 +512,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                     }
 
                     flashingTextBoxesSubprograms.Start();
-                    this.textBlockInterval24.Text = folderPathName;
+                    this.textBlockInterval24.Text = selectedFileName;
                     this.textBlockInterval24.Background = Brushes.CadetBlue;
 
                     insertedSubprogramName = textBlockInterval24.Text;
@@ -574,10 +574,10 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                     openFileDialog.ShowDialog();
 
                     // Validate user cancelation
-                    string folderPathName = openFileDialog.SafeFileName;
-                    if (folderPathName == string.Empty) return;
+                    string selectedFileName = openFileDialog.SafeFileName;
+                    if (selectedFileName == string.Empty) return;
                     // "Name.mss" becomes "Name". The cut is made at the first ".mss".
-                    folderPathName = TrimSubprogramExtension(folderPathName);
+                    selectedFileName = TrimSubprogramExtension(selectedFileName);
 
                     // Delete previous subprogram reference
                     using (connectionSQLiteAnnualProgramsData = new SQLiteConnection(ConfigurationManager.ConnectionStrings["connectionStringAnnualProgramsData"].ConnectionString))
@@ -593,7 +593,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                         using (connectionSQLiteAnnualProgramsData = new SQLiteConnection(ConfigurationManager.ConnectionStrings["connectionStringAnnualProgramsData"].ConnectionString))
                         {
                             connectionSQLiteAnnualProgramsData.Open();
-                            AnnualProgramsData.InsertSubprogramName("25", folderPathName, connectionSQLiteAnnualProgramsData).ExecuteNonQuery();
+                            AnnualProgramsData.InsertSubprogramName("25", selectedFileName, connectionSQLiteAnnualProgramsData).ExecuteNonQuery();
                         }
                     }
                     catch
@@ -604,7 +604,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                     }
 
                     flashingTextBoxesSubprograms.Start();
-                    this.textBlockInterval25.Text = folderPathName;
+                    this.textBlockInterval25.Text = selectedFileName;
                     this.textBlockInterval25.Background = Brushes.CadetBlue;
 
                     insertedSubprogramName = textBlockInterval25.Text;
@@ -666,10 +666,10 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                     openFileDialog.ShowDialog();
 
                     // Validate user cancelation
-                    string folderPathName = openFileDialog.SafeFileName;
-                    if (folderPathName == string.Empty) return;
+                    string selectedFileName = openFileDialog.SafeFileName;
+                    if (selectedFileName == string.Empty) return;
                     // "Name.mss" becomes "Name". The cut is made at the first ".mss".
-                    folderPathName = TrimSubprogramExtension(folderPathName);
+                    selectedFileName = TrimSubprogramExtension(selectedFileName);
 
                     // Delete previous subprogram reference
                     using (connectionSQLiteAnnualProgramsData = new SQLiteConnection(ConfigurationManager.ConnectionStrings["connectionStringAnnualProgramsData"].ConnectionString))
@@ -685,7 +685,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                         using (connectionSQLiteAnnualProgramsData = new SQLiteConnection(ConfigurationManager.ConnectionStrings["connectionStringAnnualProgramsData"].ConnectionString))
                         {
                             connectionSQLiteAnnualProgramsData.Open();
-                            AnnualProgramsData.InsertSubprogramName("26", folderPathName, connectionSQLiteAnnualProgramsData).ExecuteNonQuery();
+                            AnnualProgramsData.InsertSubprogramName("26", selectedFileName, connectionSQLiteAnnualProgramsData).ExecuteNonQuery();
                         }
                     }
                     catch
@@ -696,7 +696,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                     }
 
                     flashingTextBoxesSubprograms.Start();
-                    this.textBlockInterval26.Text = folderPathName;
+                    this.textBlockInterval26.Text = selectedFileName;
                     this.textBlockInterval26.Background = Brushes.CadetBlue;
 
                     insertedSubprogramName = textBlockInterval26.Text;

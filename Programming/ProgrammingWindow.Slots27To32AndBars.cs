@@ -92,7 +92,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                     #region Guardar
                     // OpenFileDialog is used to pick an existing file, not to write one. The part
                     // is saved under that file's name.
-                    OpenFileDialog saveSubprogramWindow = new OpenFileDialog()
+                    OpenFileDialog openFileDialog = new OpenFileDialog()
                     {
                         Multiselect = false,
                         DefaultExt = ".mss",
@@ -101,9 +101,9 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
 
                     // The dialog result is not read. Cancelling is caught by the empty-name check
                     // below instead.
-                    saveSubprogramWindow.ShowDialog();
+                    openFileDialog.ShowDialog();
 
-                    string subprogramName = saveSubprogramWindow.SafeFileName;
+                    string subprogramName = openFileDialog.SafeFileName;
 
                     // SafeFileName is empty when no file was chosen, and the slot is left
                     // untouched.
@@ -218,16 +218,16 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                 else
                 {
                     #region Guardar
-                    OpenFileDialog saveSubprogramWindow = new OpenFileDialog()
+                    OpenFileDialog openFileDialog = new OpenFileDialog()
                     {
                         Multiselect = false,
                         DefaultExt = ".mss",
                         Filter = (string)FindResource("Programming_files")
                     };
 
-                    saveSubprogramWindow.ShowDialog();
+                    openFileDialog.ShowDialog();
 
-                    string subprogramName = saveSubprogramWindow.SafeFileName;
+                    string subprogramName = openFileDialog.SafeFileName;
 
                     if(subprogramName == string.Empty)
                         return;
@@ -328,16 +328,16 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                 else
                 {
                     #region Guardar
-                    OpenFileDialog saveSubprogramWindow = new OpenFileDialog()
+                    OpenFileDialog openFileDialog = new OpenFileDialog()
                     {
                         Multiselect = false,
                         DefaultExt = ".mss",
                         Filter = (string)FindResource("Programming_files")
                     };
 
-                    saveSubprogramWindow.ShowDialog();
+                    openFileDialog.ShowDialog();
 
-                    string subprogramName = saveSubprogramWindow.SafeFileName;
+                    string subprogramName = openFileDialog.SafeFileName;
 
                     // An empty name means the dialog was cancelled.
                     if(subprogramName == string.Empty)
@@ -437,16 +437,16 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                 else
                 {
                     #region Guardar
-                    OpenFileDialog saveSubprogramWindow = new OpenFileDialog()
+                    OpenFileDialog openFileDialog = new OpenFileDialog()
                     {
                         Multiselect = false,
                         DefaultExt = ".mss",
                         Filter = (string)FindResource("Programming_files")
                     };
 
-                    saveSubprogramWindow.ShowDialog();
+                    openFileDialog.ShowDialog();
 
-                    string subprogramName = saveSubprogramWindow.SafeFileName;
+                    string subprogramName = openFileDialog.SafeFileName;
 
                     if(subprogramName == string.Empty)
                         return;
@@ -546,16 +546,16 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                 else
                 {
                     #region Guardar
-                    OpenFileDialog saveSubprogramWindow = new OpenFileDialog()
+                    OpenFileDialog openFileDialog = new OpenFileDialog()
                     {
                         Multiselect = false,
                         DefaultExt = ".mss",
                         Filter = (string)FindResource("Programming_files")
                     };
 
-                    saveSubprogramWindow.ShowDialog();
+                    openFileDialog.ShowDialog();
 
-                    string subprogramName = saveSubprogramWindow.SafeFileName;
+                    string subprogramName = openFileDialog.SafeFileName;
 
                     if(subprogramName == string.Empty)
                         return;
@@ -655,16 +655,16 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                 else
                 {
                     #region Guardar
-                    OpenFileDialog saveSubprogramWindow = new OpenFileDialog()
+                    OpenFileDialog openFileDialog = new OpenFileDialog()
                     {
                         Multiselect = false,
                         DefaultExt = ".mss",
                         Filter = (string)FindResource("Programming_files")
                     };
 
-                    saveSubprogramWindow.ShowDialog();
+                    openFileDialog.ShowDialog();
 
-                    string subprogramName = saveSubprogramWindow.SafeFileName;
+                    string subprogramName = openFileDialog.SafeFileName;
 
                     if(subprogramName == string.Empty)
                         return;
