@@ -239,7 +239,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Communications {
             portOperations.EndFrame = 0xFE;
 
             if (portOperations.ReceiveData(comboBoxPorts.SelectedItem.ToString())) {
-                progressWindow?.Dispatcher.Invoke(new Action(() => { ((Window)progressWindow).Close(); }));
+                progressWindow?.Dispatcher.Invoke(new Action(() => { progressWindow.Close(); }));
 
                 thread.Abort();
 
@@ -251,7 +251,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Communications {
                 EventCloseUserControlReceiveProgramming();
             }
             else {
-                progressWindow?.Dispatcher.Invoke(new Action(() => { ((Window)progressWindow).Close(); }));
+                progressWindow?.Dispatcher.Invoke(new Action(() => { progressWindow.Close(); }));
 
                 thread.Abort();
 

@@ -356,7 +356,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Communications
             #region MessageH
             // The third and fourth characters of the year text are sent as a plain decimal number,
             // so a year ending in 07 sends 7.
-            portOperations.MessageH = Convert.ToByte(Convert.ToString(dateTime.Year.ToString().Substring(2, 2)));
+            portOperations.MessageH = Convert.ToByte(dateTime.Year.ToString().Substring(2, 2));
             #endregion MessageH
 
             #region MessageL

@@ -198,7 +198,7 @@ namespace NordaTo.Quadaren.MasterSwitch.File
             // Covers subprogram recovery files numbered 1 through 32. Copies numbered 0 or above
             // 32 are left in place. The names use the plain decimal counter, for example
             // "subprograma 7 recuperado.mss".
-            for (byte counter = 1; counter < (byte)33; counter++)
+            for (byte counter = 1; counter < 33; counter++)
                 if (System.IO.File.Exists(@"C:\MasterSwitch\subprograma " + Convert.ToString(counter) + " recuperado.mss"))
                     System.IO.File.Delete(@"C:\MasterSwitch\subprograma " + Convert.ToString(counter) + " recuperado.mss");            
         }

@@ -124,7 +124,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram
                 for (int i = 0; i < RecoveredSubprogramFileContent.Length; i += 86) // Cada renglón mide 86 caracteres.
                 {
                     string[] fields = new string[68];
-                    for (int field = 0, position = i; field < 68; position += FieldWidth(field), field++)
+                    for (int field = 0, position = i; field < fields.Length; position += FieldWidth(field), field++)
                         fields[field] = RecoveredSubprogramFileContent.Substring(position, FieldWidth(field));
                     using (connectionSQLiteSubprogramsData = new SQLiteConnection(ConfigurationManager.ConnectionStrings["connectionStringSubprogramsData"].ConnectionString))
                     {

@@ -124,7 +124,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Subprogram {
         private void userControlDeviceGM_320_T_Loaded(object sender, RoutedEventArgs e) {
             // The using block disposes this same connection object, so after the block the field
             // still points at a closed, disposed connection.
-            using (SQLiteConnection connection = connectionSQLiteDataPort = new SQLiteConnection(System.Configuration.ConfigurationManager.ConnectionStrings["connectionStringDataPort"].ConnectionString)) {
+            using (connectionSQLiteDataPort = new SQLiteConnection(System.Configuration.ConfigurationManager.ConnectionStrings["connectionStringDataPort"].ConnectionString)) {
                 connectionSQLiteDataPort.Open();
                 using (SQLiteDataReader reader = DataPort.GetDevice(connectionSQLiteDataPort).ExecuteReader()) {
                     // Only the first row is read; column index 1 holds the device identifier.
