@@ -354,10 +354,8 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
 
                 // This is the first case-insensitive match, and Remove cuts from there to the end.
                 // For example "Spring.MSS" becomes "Spring", and "Plan.mss.bak" becomes "Plan".
-                int extensionIndex = selectedFileName.IndexOf(".mss", 0, StringComparison.OrdinalIgnoreCase);
                 // A name without ".mss" is stored as it is.
-                if (extensionIndex >= 0)
-                    selectedFileName = selectedFileName.Remove(extensionIndex);
+                selectedFileName = TrimSubprogramExtension(selectedFileName);
 
                 // The old row for 01 is deleted first, so the interval holds at most one name.
                 // This step is outside the try, so a failure here escapes the handler instead of
@@ -476,9 +474,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                 if (selectedFileName == string.Empty)
                     return;
 
-                int extensionIndex = selectedFileName.IndexOf(".mss", 0, StringComparison.OrdinalIgnoreCase);
-                if (extensionIndex >= 0)
-                    selectedFileName = selectedFileName.Remove(extensionIndex);
+                selectedFileName = TrimSubprogramExtension(selectedFileName);
 
                 // The old row for 02 is deleted before the insert and outside the try, as for
                 // interval 01.
@@ -585,9 +581,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                 if (selectedFileName == string.Empty)
                     return;
 
-                int extensionIndex = selectedFileName.IndexOf(".mss", 0, StringComparison.OrdinalIgnoreCase);
-                if (extensionIndex >= 0)
-                    selectedFileName = selectedFileName.Remove(extensionIndex);
+                selectedFileName = TrimSubprogramExtension(selectedFileName);
 
                 // The old row for 03 is deleted before the insert, so only one name is kept per
                 // interval.
@@ -694,9 +688,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                 if (selectedFileName == string.Empty)
                     return;
 
-                int extensionIndex = selectedFileName.IndexOf(".mss", 0, StringComparison.OrdinalIgnoreCase);
-                if (extensionIndex >= 0)
-                    selectedFileName = selectedFileName.Remove(extensionIndex);
+                selectedFileName = TrimSubprogramExtension(selectedFileName);
 
                 // The old row for 04 is deleted before the insert, so only one name is kept per
                 // interval.
@@ -802,9 +794,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                 if (selectedFileName == string.Empty)
                     return;
 
-                int extensionIndex = selectedFileName.IndexOf(".mss", 0, StringComparison.OrdinalIgnoreCase);
-                if (extensionIndex >= 0)
-                    selectedFileName = selectedFileName.Remove(extensionIndex);
+                selectedFileName = TrimSubprogramExtension(selectedFileName);
 
                 // The old row for 05 is deleted before the insert, so only one name is kept per
                 // interval.
