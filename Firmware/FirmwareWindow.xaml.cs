@@ -397,7 +397,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Firmware
 
                         // Realiza un report progress, necesario para actualizar la barra de progreso
                         // de manera independiente a la interfaz (en segundo plano)
-                        backgroundWorkerSendingData.ReportProgress(counter + 1);
+                        backgroundWorkerSendingData.ReportProgress(counter);
 
                     }
 
