@@ -343,9 +343,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Audio
 			using(connectionSQLiteAudio = new SQLiteConnection(ConfigurationManager.ConnectionStrings["connectionStringAudio"].ConnectionString))
 			{
 				connectionSQLiteAudio.Open();
-				// The position is taken from SelectedIndex + 1, which relies on the grid rows
-				// being in position order starting at 1.
-				StoredProcedures.Audio.UpdateRecord(projectName, (dataGridAudio.SelectedIndex + 1), openFile.SafeFileName, openFile.FileName, connectionSQLiteAudio).ExecuteNonQuery();
+				StoredProcedures.Audio.UpdateRecord(projectName, Convert.ToInt32(selectedRecord[1]), openFile.SafeFileName, openFile.FileName, connectionSQLiteAudio).ExecuteNonQuery();
 			}
 			try
 			{
