@@ -89,6 +89,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Communications {
                 
                 DataPort.RemoveSubprogramFrame(connectionSQLiteDataPort).ExecuteNonQuery();
                 DataPort.RemoveAnnualProgramFrame(connectionSQLiteDataPort).ExecuteNonQuery();
+                DataPort.RemoveReturnedAnnualFrame(connectionSQLiteDataPort).ExecuteNonQuery();
             }
 
             connectionSQLiteAnnualProgramsData = new SQLiteConnection(ConfigurationManager.ConnectionStrings["connectionStringAnnualProgramsData"].ConnectionString);
