@@ -60,10 +60,11 @@ namespace NordaTo.Quadaren.MasterSwitch.Communications
             labelDeviceIdentificator.Content = recoveredDeviceIdentificator;
 
             // The 500 ms timer toggles the file name's visibility to make it blink, and is stopped
-            // when the schedule is changed.
+            // when the schedule is changed or the control unloads.
             flashTextBlockAnnualProgram = new DispatcherTimer();
             flashTextBlockAnnualProgram.Interval = TimeSpan.FromMilliseconds(500);
             flashTextBlockAnnualProgram.Tick += FlashingTextBlockAnnualProgram;
+            Unloaded += delegate { flashTextBlockAnnualProgram.Stop(); };
         }
 
         /// <summary>
