@@ -155,6 +155,8 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
 
                 AnnualProgramsData.RemoveSubprograms(connectionSQLiteAnnualProgramsData).ExecuteNonQuery();
             }
+
+            flashingTextBoxesSubprograms.Stop();
         }
 
         #endregion
