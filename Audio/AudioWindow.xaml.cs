@@ -386,13 +386,16 @@ namespace NordaTo.Quadaren.MasterSwitch.Audio
 			}
 			dialogsWindow = new DialogsWindow("OK", (string)FindResource("Audio_OK1"));
 			dialogsWindow.ShowDialog();
-			// This restores the start panel and clears the grid so that the removed project's rows
-			// cannot be edited.
+			// This restores the start panel, whether the project was made new or opened from the
+			// list, and clears the grid so that the removed project's rows cannot be edited.
 			borderCommands.Visibility = Visibility.Visible; 
 			textBoxProyect.Visibility = Visibility.Hidden;
 			textBoxProyect.Clear();
 			buttonSaveAndOpen.Visibility = Visibility.Hidden;
 			buttonOpenProject.IsEnabled = true;
+			buttonNewProject.IsEnabled = true;
+			comboBoxProject.Visibility = Visibility.Hidden;
+			buttonOpenSelectedProject.Visibility = Visibility.Hidden;
 			borderAudio.IsEnabled = false;
 			dataGridAudio.DataContext = null;
 		}
