@@ -98,8 +98,8 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                     #region VALIDATIONS
 
 
-                    // If an exception is thrown while reading, it is swallowed, and excessFlag
-                    // keeps whatever the rows read before the failure set.
+                    // If a stored range can't be read, the new range can't be checked against it,
+                    // so the failure counts as a clash.
                     try
                     {
                         String start_DB, end_DB;
@@ -114,6 +114,10 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
 
                                 while (queryResult.Read())
                                 {
+                                    // The pending row for lastInserted has no dates yet.
+                                    if (queryResult.GetString(0) == lastInserted)
+                                        continue;
+
                                     // Columns 2 and 3 hold the start and end dates in the same
                                     // "dd/MM/yyyy" form as startDate and endDate. That matching
                                     // form is what lets the substring rebuild below compare them.
@@ -152,7 +156,7 @@ namespace NordaTo.Quadaren.MasterSwitch.Programming
                       
                     }
 
-                    catch { }
+                    catch { excessFlag = true; }
                     #endregion
 
 
